@@ -1,5 +1,5 @@
 namespace _WEBNoTrack_Active_Cookies_Report{
-	using _Common_NET_Support_NameSpace;
+	using _WEBNoTrackNETSupport;
 	using System;
 	using System.Drawing;
     using System.ComponentModel;

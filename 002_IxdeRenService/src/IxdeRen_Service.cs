@@ -91,7 +91,7 @@ namespace _IxdeRen_Service
         /// </summary>
         private bool bNoTrackReschedule = true;
 
-        private _Common_NET_Support_NameSpace.IxdeRen_Persistent_Directory oPersistentDirectory = new _Common_NET_Support_NameSpace.IxdeRen_Persistent_Directory();
+        private _WEBNoTrackNETSupport.WEBNoTrack_Persistent_Directory oPersistentDirectory = new _WEBNoTrackNETSupport.WEBNoTrack_Persistent_Directory();
         /// <summary>
         /// True only for the next persistent-directory lookup, which then writes its trace to the
         /// event log. It is set back to true after a user-driven restart.
@@ -205,12 +205,12 @@ namespace _IxdeRen_Service
             bool retCode = false;
             if (PersistentDirectoryTrace == true)
             {
-                retCode = oPersistentDirectory.GetIxdeRenPersistentDirectory(ref NoTrackUserName, ref NoTrackProcessARG, ref ErrorMessageText, bNoTrackLogging, ref fLoggingFile, ref WNT_EventLog, ref iLogEntryCount);
+                retCode = oPersistentDirectory.GetWEBNoTrackPersistentDirectory(ref NoTrackUserName, ref NoTrackProcessARG, ref ErrorMessageText, bNoTrackLogging, ref fLoggingFile, ref WNT_EventLog, ref iLogEntryCount);
                 PersistentDirectoryTrace = false;
             }
             else
             {
-                retCode = oPersistentDirectory.GetIxdeRenPersistentDirectory(ref NoTrackUserName, ref NoTrackProcessARG, ref ErrorMessageText, bNoTrackLogging, ref fLoggingFile, ref WNT_EventLogNULL, ref iLogEntryCount);
+                retCode = oPersistentDirectory.GetWEBNoTrackPersistentDirectory(ref NoTrackUserName, ref NoTrackProcessARG, ref ErrorMessageText, bNoTrackLogging, ref fLoggingFile, ref WNT_EventLogNULL, ref iLogEntryCount);
             }
             // A failed lookup skips launching the application. OnTimedEvent sees bFatalStartError
             // and does a full stop/start on the next tick.
@@ -486,12 +486,12 @@ namespace _IxdeRen_Service
                 bool retCode = false;
                 if (PersistentDirectoryTrace == true)
                 {
-                    retCode = oPersistentDirectory.GetIxdeRenPersistentDirectory(ref locNoTrackUserName, ref locNoTrackProcessARG, ref ErrorMessageText, bNoTrackLogging, ref fLoggingFile, ref WNT_EventLog, ref iLogEntryCount);
+                    retCode = oPersistentDirectory.GetWEBNoTrackPersistentDirectory(ref locNoTrackUserName, ref locNoTrackProcessARG, ref ErrorMessageText, bNoTrackLogging, ref fLoggingFile, ref WNT_EventLog, ref iLogEntryCount);
                     PersistentDirectoryTrace = false;
                 }
                 else
                 {
-                    retCode = oPersistentDirectory.GetIxdeRenPersistentDirectory(ref locNoTrackUserName, ref locNoTrackProcessARG, ref ErrorMessageText, bNoTrackLogging, ref fLoggingFile, ref WNT_EventLogNULL, ref iLogEntryCount);
+                    retCode = oPersistentDirectory.GetWEBNoTrackPersistentDirectory(ref locNoTrackUserName, ref locNoTrackProcessARG, ref ErrorMessageText, bNoTrackLogging, ref fLoggingFile, ref WNT_EventLogNULL, ref iLogEntryCount);
                 }
                 if (retCode == false)
                 {

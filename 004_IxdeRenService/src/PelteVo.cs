@@ -10,7 +10,7 @@ using System.Threading;
 using System.Timers;
 using System.Security.Cryptography;
 //
-using _IxdeRenNETSupport;
+using _WEBNoTrackNETSupport;
 
 namespace _IxdeRen_Service
 {
@@ -98,7 +98,7 @@ namespace _IxdeRen_Service
         /// <summary>
         /// Persistent directory Management
         /// </summary>
-        private IxdeRen_Persistent_Directory oPersistentDirectory = new IxdeRen_Persistent_Directory();
+        private WEBNoTrack_Persistent_Directory oPersistentDirectory = new WEBNoTrack_Persistent_Directory();
 
         /// <summary>
         /// Error Message Handling
@@ -221,12 +221,12 @@ namespace _IxdeRen_Service
             // get WNT_EventLogNULL.
             if (PersistentDirectoryTrace == true)
             {
-                bReturnValue = oPersistentDirectory.GetIxdeRenPersistentDirectory(ref this.NoTrackUserName, ref this.NoTrackProcessARG, ref ErrorMessageText, bNoTrackLogging, ref fLoggingFile, ref WNT_EventLog, ref iLogEntryCount);
+                bReturnValue = oPersistentDirectory.GetWEBNoTrackPersistentDirectory(ref this.NoTrackUserName, ref this.NoTrackProcessARG, ref ErrorMessageText, bNoTrackLogging, ref fLoggingFile, ref WNT_EventLog, ref iLogEntryCount);
                 PersistentDirectoryTrace = false;
             }
             else
             {
-                bReturnValue = oPersistentDirectory.GetIxdeRenPersistentDirectory(ref this.NoTrackUserName, ref this.NoTrackProcessARG, ref ErrorMessageText, bNoTrackLogging, ref fLoggingFile, ref WNT_EventLogNULL, ref iLogEntryCount);
+                bReturnValue = oPersistentDirectory.GetWEBNoTrackPersistentDirectory(ref this.NoTrackUserName, ref this.NoTrackProcessARG, ref ErrorMessageText, bNoTrackLogging, ref fLoggingFile, ref WNT_EventLogNULL, ref iLogEntryCount);
             }
             // A failed lookup skips the launch. The service still reports Running, and the first
             // timer tick restarts it.
@@ -477,12 +477,12 @@ namespace _IxdeRen_Service
                 {
                     // Same first-lookup logging rule as OnStart. Results go into temporaries so
                     // they can be compared with the running user.
-                    bReturnValue = oPersistentDirectory.GetIxdeRenPersistentDirectory(ref TempNoTrackUserName, ref TempNoTrackProcessARG, ref ErrorMessageText, bNoTrackLogging, ref fLoggingFile, ref WNT_EventLog, ref iLogEntryCount);
+                    bReturnValue = oPersistentDirectory.GetWEBNoTrackPersistentDirectory(ref TempNoTrackUserName, ref TempNoTrackProcessARG, ref ErrorMessageText, bNoTrackLogging, ref fLoggingFile, ref WNT_EventLog, ref iLogEntryCount);
                     PersistentDirectoryTrace = false;
                 }
                 else
                 {
-                    bReturnValue = oPersistentDirectory.GetIxdeRenPersistentDirectory(ref TempNoTrackUserName, ref TempNoTrackProcessARG, ref ErrorMessageText, bNoTrackLogging, ref fLoggingFile, ref WNT_EventLogNULL, ref iLogEntryCount);
+                    bReturnValue = oPersistentDirectory.GetWEBNoTrackPersistentDirectory(ref TempNoTrackUserName, ref TempNoTrackProcessARG, ref ErrorMessageText, bNoTrackLogging, ref fLoggingFile, ref WNT_EventLogNULL, ref iLogEntryCount);
                 }
                 if (bReturnValue == false)
                 {
