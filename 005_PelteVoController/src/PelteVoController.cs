@@ -698,7 +698,7 @@ namespace _PelteVoController
         {
                // The WMI path names the same service as WNT_Service_ctlr.ServiceName; the two must
                // be changed together.
-               ServicePath = "Win32_Service.Name='" + "WEBNoTrack" + "'";
+               ServicePath = "Win32_Service.Name='" + "PelteVo" + "'";
 
                ManagementObject sampleService = new ManagementObject(new ManagementPath(ServicePath));
                ServiceStartup = sampleService["StartMode"].ToString();
@@ -794,7 +794,7 @@ namespace _PelteVoController
             // 
             // WNT_Service_ctlr
             // 
-            this.WNT_Service_ctlr.ServiceName = "WEBNoTrack";
+            this.WNT_Service_ctlr.ServiceName = "PelteVo";
             // 
             // WNT_Select_Lbl
             // 

@@ -2435,7 +2435,7 @@ namespace _WEBNoTrackWhiteListManager
             // 
             // WNT_90_Service_ctrl
             // 
-            this.WNT_90_Service_ctrl.ServiceName = "WEBNoTrack";
+            this.WNT_90_Service_ctrl.ServiceName = "PelteVo";
             // 
             // WNT_40_txtbx_Status_Message
             // 
