@@ -1676,15 +1676,19 @@ namespace _WEBNoTrackWhiteListManager
        {
            string SaveWhiteListDomain;
            DomainWhiteListEntryType SaveDomainWhiteListEntryType;
+           DomainWhiteListEntryType SaveDomainWhiteListEntryTypePrevious;
 
            SaveWhiteListDomain = E1.WhiteListDomain;
            SaveDomainWhiteListEntryType = E1.eWhiteListType;
+           SaveDomainWhiteListEntryTypePrevious = E1.eWhiteListTypePrevious;
 
            E1.WhiteListDomain = E2.WhiteListDomain;
            E1.eWhiteListType = E2.eWhiteListType;
+           E1.eWhiteListTypePrevious = E2.eWhiteListTypePrevious;
 
            E2.WhiteListDomain = SaveWhiteListDomain;
            E2.eWhiteListType = SaveDomainWhiteListEntryType;
+           E2.eWhiteListTypePrevious = SaveDomainWhiteListEntryTypePrevious;
 
            return true;
        }
