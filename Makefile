@@ -19,7 +19,7 @@ standins:
 	cp stubs/SchTasks/SchTasks.exe stubs/Explorer/Explorer.exe $(STANDINS)/
 
 test: all
-	PATH=$(CURDIR)/$(STANDINS):$$PATH MONO_IOMAP=all xvfb-run -a mono $(XUNIT_CONSOLE) tests/bin/Debug/net48/WEBNoTrack.Tests.dll -parallel none
+	PATH=$(CURDIR)/$(STANDINS):$$PATH MONO_IOMAP=all MONO_EVENTLOG_TYPE=local:$(CURDIR)/out/eventlog xvfb-run -a mono $(XUNIT_CONSOLE) tests/bin/Debug/net48/WEBNoTrack.Tests.dll -parallel none -noshadow
 
 # The service computes its folders from its own lower-cased path: ROOT must be lower-case and
 # hold "service" nowhere else. With WINDOWS_STANDIN_DIR set, the service is also registered in the
@@ -30,6 +30,9 @@ install:
 	mkdir -p $(ROOT)/service $(ROOT)/bin
 	cp $(SERVICE)_IxdeRenService/bin/Debug/net48/*.exe $(SERVICE)_IxdeRenService/bin/Debug/net48/*.dll $(STANDINS)/libadvapi32.so $(ROOT)/service/
 	cp $(STANDINS)/IxdeRen.exe $(ROOT)/bin/
+	# The service launches "<ROOT>/bin\IxdeRen.exe" (its Windows path); on Linux that is a file
+	# name in ROOT, linked to the application.
+	ln -sfn bin/IxdeRen.exe '$(ROOT)/bin\IxdeRen.exe'
 	if [ -n "$$WINDOWS_STANDIN_DIR" ]; then \
 	  mkdir -p $$WINDOWS_STANDIN_DIR/services/PelteVo $$WINDOWS_STANDIN_DIR/tasks && \
 	  echo $(ROOT)/service/IxdeRenService_$(SERVICE).exe > $$WINDOWS_STANDIN_DIR/services/PelteVo/Executable && \

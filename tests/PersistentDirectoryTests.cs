@@ -22,6 +22,7 @@ namespace WEBNoTrack.Tests
                 string data = box.DataFolder("bob");
                 if (!EventLog.SourceExists("WNTTest")) EventLog.CreateEventSource("WNTTest", "WNTTest_Log");
                 var log = new EventLog("WNTTest_Log") { Source = "WNTTest" };
+                log.Clear();
                 string user = null, directory = null, error = null;
                 int count = 5;
                 using (var file = new StreamWriter(Path.Combine(box.Root, "trace.txt")))

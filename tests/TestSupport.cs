@@ -55,7 +55,6 @@ namespace WEBNoTrack.Tests
         {
             Directory.CreateDirectory(Root);
             Set("WINDOWS_STANDIN_DIR", Path.Combine(Root, "standin"));
-            Set("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(Root, "eventlog"));
         }
 
         public string Dir(string relative)

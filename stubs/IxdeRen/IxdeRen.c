@@ -1,7 +1,9 @@
 /* Stand-in for IxdeRen.exe, the desktop application the IxdeRen service watches (not part of this
  * project). Built natively so that Process.GetProcessesByName("ixderen") finds it. It runs until
  * the service's stop file kcwsfz.bin appears in its own folder, then deletes it, writes the exited
- * file kcwsfe.bin there and exits. Its argument, "#<user>#<base directory>#", is not used. */
+ * file kcwsfe.bin there and exits. The exited file is written before the stop file is deleted, so
+ * that a service which sees the stop file gone also finds the exited file. Its argument,
+ * "#<user>#<base directory>#", is not used. */
 #include <libgen.h>
 #include <limits.h>
 #include <stdio.h>
@@ -20,9 +22,9 @@ int main(void)
 
     while (access(stop, F_OK) != 0)
         usleep(200000);
-    unlink(stop);
     FILE *file = fopen(exited, "w");
     if (file != NULL)
         fclose(file);
+    unlink(stop);
     return 0;
 }
