@@ -30,9 +30,6 @@ install:
 	mkdir -p $(ROOT)/service $(ROOT)/bin
 	cp $(SERVICE)_IxdeRenService/bin/Debug/net48/*.exe $(SERVICE)_IxdeRenService/bin/Debug/net48/*.dll $(STANDINS)/libadvapi32.so $(ROOT)/service/
 	cp $(STANDINS)/IxdeRen.exe $(ROOT)/bin/
-	# The service launches "<ROOT>/bin\IxdeRen.exe" (its Windows path); on Linux that is a file
-	# name in ROOT, linked to the application.
-	ln -sfn bin/IxdeRen.exe '$(ROOT)/bin\IxdeRen.exe'
 	if [ -n "$$WINDOWS_STANDIN_DIR" ]; then \
 	  mkdir -p $$WINDOWS_STANDIN_DIR/services/PelteVo $$WINDOWS_STANDIN_DIR/tasks && \
 	  echo $(ROOT)/service/IxdeRenService_$(SERVICE).exe > $$WINDOWS_STANDIN_DIR/services/PelteVo/Executable && \
