@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.ServiceProcess;
 using System.Threading;
 using Xunit;
 
@@ -20,7 +19,7 @@ namespace WEBNoTrack.Tests
         const string Root = "/tmp/wnt-test-ixderen";
         static readonly Dictionary<string, Assembly> loaded = new Dictionary<string, Assembly>();
 
-        public readonly ServiceBase Service;
+        public readonly object Service;
         public readonly string Bin;
 
         public InstalledService(Sandbox box, string version)
@@ -32,7 +31,7 @@ namespace WEBNoTrack.Tests
                 Sandbox.Run("make", "-s -C " + Repo.Root + " install SERVICE=" + version + " ROOT=" + Root + "/v" + version);
                 loaded[version] = Assembly.LoadFrom(Root + "/v" + version + "/service/IxdeRenService_" + version + ".exe");
             }
-            Service = (ServiceBase)loaded[version].CreateInstance("_IxdeRen_Service.PelteVo");
+            Service = loaded[version].CreateInstance("_IxdeRen_Service.PelteVo");
             Bin = Root + "/v" + version + "/bin";
         }
 
