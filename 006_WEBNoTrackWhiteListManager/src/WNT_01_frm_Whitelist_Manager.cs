@@ -189,12 +189,16 @@ namespace _WEBNoTrackWhiteListManager
             oWNT_About.Visible = false;
 
             // A failed read keeps only Cancel enabled. The tabs are still built from whatever rows
-            // were read before the failure.
-            if (ReadWhiteListFile() == false)
+            // were read before the failure; building them clears the status line, so the read
+            // error is shown again afterwards.
+            ReturnStatus = ReadWhiteListFile();
+            string ReadStatusMessage = WNT_40_txtbx_Status_Message.Text;
+            BuildWhiteListTabs();
+            if (ReturnStatus == false)
             {
                 DisableALLButtonsbutCancel();
+                DisplayStatusMessage(ReadStatusMessage);
             }
-            BuildWhiteListTabs();
             // Hides the designer's sample row on the new-domains tab. Its plain RadioButtons are
             // not read by UpdateWhiteListTablefromControls, which matches only the exact
             // WNT_RadioButton type.
