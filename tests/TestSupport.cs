@@ -107,7 +107,7 @@ namespace WEBNoTrack.Tests
         {
             // Any service or application a test left running is ended.
             string lockFile = Path.Combine(Root, "standin/services/PelteVo/service.lock");
-            if (File.Exists(lockFile)) Run("kill", "-9 " + File.ReadAllText(lockFile).Trim(), false);
+            if (File.Exists(lockFile) && Directory.Exists("/proc/" + File.ReadAllText(lockFile).Trim())) Run("kill", "-9 " + File.ReadAllText(lockFile).Trim(), false);
             IxdeRen.KillAll();
             foreach (var pair in saved) Environment.SetEnvironmentVariable(pair.Key, pair.Value);
             Directory.Delete(Root, true);
