@@ -14,7 +14,7 @@ namespace _ActiveCookiesReportExample
         {
             Form oForm = new Form();
             oForm.Text = "Active Cookies Report";
-            oForm.ClientSize = new System.Drawing.Size(1088, 562);
+            oForm.AutoSize = true;
             oForm.Controls.Add(new WEBNoTrack_Active_Cookies_Report());
             Application.Run(oForm);
         }
