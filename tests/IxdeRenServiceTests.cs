@@ -35,6 +35,16 @@ namespace WEBNoTrack.Tests
             Bin = Root + "/v" + version + "/bin";
         }
 
+        /// <summary>Installed, started with user alice, and its application seen running.</summary>
+        public static InstalledService Started(Sandbox box, string version)
+        {
+            box.DataFolder("alice");
+            var service = new InstalledService(box, version);
+            service.Start();
+            Assert.True(IxdeRen.WaitForCount(1));
+            return service;
+        }
+
         // The 30 s timer is stopped after each call: the tests tick by hand.
         public void Start() { Private.Call(Service, "OnStart", (object)new string[0]); StopTimer(); }
         public void Tick() { Private.Call(Service, "OnTimedEvent", null, null); StopTimer(); }
@@ -115,10 +125,7 @@ namespace WEBNoTrack.Tests
         {
             using (var box = new Sandbox())
             {
-                box.DataFolder("alice");
-                var service = new InstalledService(box, version);
-                service.Start();
-                Assert.True(IxdeRen.WaitForCount(1));
+                var service = InstalledService.Started(box, version);
                 IxdeRen.KillAll();
                 Thread.Sleep(500);
 
@@ -138,10 +145,7 @@ namespace WEBNoTrack.Tests
         {
             using (var box = new Sandbox())
             {
-                box.DataFolder("alice");
-                var service = new InstalledService(box, version);
-                service.Start();
-                Assert.True(IxdeRen.WaitForCount(1));
+                var service = InstalledService.Started(box, version);
                 int first = IxdeRen.Running()[0].Id;
 
                 box.Set("WEBNoTrack_UserName", "bob");
@@ -172,10 +176,7 @@ namespace WEBNoTrack.Tests
         {
             using (var box = new Sandbox())
             {
-                box.DataFolder("alice");
-                var service = new InstalledService(box, "002");
-                service.Start();
-                Assert.True(IxdeRen.WaitForCount(1));
+                var service = InstalledService.Started(box, "002");
                 // The application leaves on its own: it takes the stop file, writes kcwsfe.bin, exits.
                 File.WriteAllText(service.Bin + "/kcwsfz.bin", "");
                 Assert.True(IxdeRen.WaitForCount(0));
@@ -196,10 +197,7 @@ namespace WEBNoTrack.Tests
         {
             using (var box = new Sandbox())
             {
-                box.DataFolder("alice");
-                var service = new InstalledService(box, version);
-                service.Start();
-                Assert.True(IxdeRen.WaitForCount(1));
+                var service = InstalledService.Started(box, version);
                 IxdeRen.KillAll();
 
                 service.Stop();

@@ -158,7 +158,6 @@ namespace WEBNoTrack.Tests
             using (var box = new Sandbox())
             using (var form = Installed(box))
             {
-                string opened = box.FakeOpener();
                 form.Show();
                 Private.Click(form, "WNT_About_msi_Click");
                 Control about = Private.Get<Control>(form, "oWNT_About");
@@ -167,13 +166,8 @@ namespace WEBNoTrack.Tests
                 Private.Click(about, "WNT_20_btn_OK_Click");
                 Assert.False(about.Visible);
 
-                // Where the guide is when the program runs from its own folder.
-                string folder = Path.GetDirectoryName(typeof(PelteVoController).Assembly.Location);
-                Private.Set(form, "NoTrackUserGuideDirectory", folder);
-                Private.Set(form, "NoTrackUserGuide", folder + "\\WEBNoTrack_UserGuide.pdf");
-                Private.Click(form, "WNT_User_Guide_msi_Click");
-                Assert.True(Wait.Until(() => File.Exists(opened), 5000));
-                Assert.Equal(folder + "/WEBNoTrack_UserGuide.pdf", File.ReadAllText(opened).Trim());
+                Assert.Equal(Path.GetDirectoryName(form.GetType().Assembly.Location) + "/WEBNoTrack_UserGuide.pdf",
+                             Private.OpenUserGuide(box, form, "WNT_User_Guide_msi_Click"));
             }
         }
 

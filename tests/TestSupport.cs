@@ -38,6 +38,21 @@ namespace WEBNoTrack.Tests
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
+        /// <summary>
+        /// Presses a GUI's User Guide item as it runs from its own folder (where the build puts the
+        /// guide) and returns what the desktop's opener was handed.
+        /// </summary>
+        public static string OpenUserGuide(Sandbox box, object form, string handler)
+        {
+            string opened = box.FakeOpener();
+            string folder = Path.GetDirectoryName(form.GetType().Assembly.Location);
+            Set(form, "NoTrackUserGuideDirectory", folder);
+            Set(form, "NoTrackUserGuide", folder + "\\WEBNoTrack_UserGuide.pdf");
+            Click(form, handler);
+            Assert.True(Wait.Until(() => File.Exists(opened), 5000));
+            return File.ReadAllText(opened).Trim();
+        }
+
         /// <summary>Raises a control's Click handler the way a mouse click does.</summary>
         public static void Click(object form, string handler) { Call(form, handler, form, EventArgs.Empty); }
     }
@@ -139,9 +154,17 @@ namespace WEBNoTrack.Tests
             return File.ReadAllText("/proc/" + process.Id + "/cmdline").Replace('\0', ' ').Trim();
         }
 
+        /// <summary>
+        /// Kills every instance and waits until each is reaped: an instance started through
+        /// SchTasks belongs to init, and until init reaps it, it is still listed (as defunct).
+        /// </summary>
         public static void KillAll()
         {
-            foreach (Process process in Running()) { try { process.Kill(); process.WaitForExit(2000); } catch (InvalidOperationException) { } }
+            foreach (Process process in Running())
+            {
+                try { process.Kill(); } catch (InvalidOperationException) { }
+                Wait.Until(() => !Directory.Exists("/proc/" + process.Id), 10000);
+            }
         }
 
         /// <summary>Waits up to ten seconds for the count of running instances to reach count.</summary>

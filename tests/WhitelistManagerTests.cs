@@ -252,12 +252,8 @@ namespace WEBNoTrack.Tests
                     Assert.Equal(Reports(data), File.ReadAllText(opened).Trim());
 
                     File.Delete(opened);
-                    string folder = Path.GetDirectoryName(typeof(WNT_01_frm_Whitelist_Manager).Assembly.Location);
-                    Private.Set(form, "NoTrackUserGuideDirectory", folder);
-                    Private.Set(form, "NoTrackUserGuide", folder + "\\WEBNoTrack_UserGuide.pdf");
-                    Private.Click(form, "WNT_95_msi_HelpUserGuide_Click");
-                    Assert.True(Wait.Until(() => File.Exists(opened), 5000));
-                    Assert.Equal(folder + "/WEBNoTrack_UserGuide.pdf", File.ReadAllText(opened).Trim());
+                    Assert.Equal(Path.GetDirectoryName(form.GetType().Assembly.Location) + "/WEBNoTrack_UserGuide.pdf",
+                                 Private.OpenUserGuide(box, form, "WNT_95_msi_HelpUserGuide_Click"));
 
                     form.Show();
                     Private.Click(form, "WNT_95_msi_HelpAbout_Click");
