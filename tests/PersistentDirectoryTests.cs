@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using _WEBNoTrackNETSupport;
 using Xunit;
 

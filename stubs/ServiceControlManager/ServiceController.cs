@@ -12,15 +12,13 @@ using System.IO;
 
 namespace System.ServiceProcess
 {
+    /// <summary>
+    /// The two states the stand-in reports, with their Windows values.
+    /// </summary>
     public enum ServiceControllerStatus
     {
         Stopped = 1,
-        StartPending = 2,
-        StopPending = 3,
-        Running = 4,
-        ContinuePending = 5,
-        PausePending = 6,
-        Paused = 7
+        Running = 4
     }
 
     public class ServiceController
