@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.ServiceProcess;
 using System.IO;
+using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
 
 namespace _IxdeRen_Service
 {
@@ -90,6 +92,11 @@ namespace _IxdeRen_Service
         /// Cleared in OnStop so that no exit seen while stopping starts the application again.
         /// </summary>
         private bool bNoTrackReschedule = true;
+        /// <summary>
+        /// Set while OnTimedEvent runs, so that its in-place restarts (OnStop, then OnStart) do not
+        /// report Stopped to the Service Control Manager.
+        /// </summary>
+        private bool bNoTrackRestartInPlace = false;
 
         private _WEBNoTrackNETSupport.WEBNoTrack_Persistent_Directory oPersistentDirectory = new _WEBNoTrackNETSupport.WEBNoTrack_Persistent_Directory();
         /// <summary>
@@ -145,7 +152,7 @@ namespace _IxdeRen_Service
             WNT_EventLog.WriteEntry("Initial - IxdeRen Service has been Initialized.");
             WNT_EventLog.WriteEntry(StartupMessage);
 
-            oWindowsPlatform = new System.PlatformID();
+            oWindowsPlatform = Environment.OSVersion.Platform;
             oWindowsVersion = new System.Version();
             oOperatingSystem = new System.OperatingSystem(oWindowsPlatform, oWindowsVersion);
             oWindowsVersion = Environment.OSVersion.Version;
@@ -189,12 +196,11 @@ namespace _IxdeRen_Service
             NoTrackWorkingDirectoryService = Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().CodeBase).LocalPath);
             // Lower-cased so that the case-sensitive Replace calls below match "service".
             NoTrackWorkingDirectoryService = NoTrackWorkingDirectoryService.ToLower();
-            // Example: "c:\app\service" gives root "c:\app". Replace removes every occurrence, not
-            // only the last segment.
-            NoTrackWorkingDirectoryRoot    = NoTrackWorkingDirectoryService.Replace("\\service", "");
-            // Example: "c:\app\service" gives "c:\app\bin". Any other "service" in the path is
-            // rewritten too.
-            NoTrackWorkingDirectoryBinary  = NoTrackWorkingDirectoryService.Replace("service", "bin");
+            // Example: "c:\app\service" gives root "c:\app". Only the last segment is replaced, so
+            // "service" elsewhere in the path stays.
+            NoTrackWorkingDirectoryRoot    = Regex.Replace(NoTrackWorkingDirectoryService, @"\\service$", "");
+            // Example: "c:\app\service" gives "c:\app\bin".
+            NoTrackWorkingDirectoryBinary  = Regex.Replace(NoTrackWorkingDirectoryService, "service$", "bin");
             NoTrackApplicationFileNameDefault = NoTrackWorkingDirectoryBinary + "\\IxdeRen.exe";
             //*****************************************************************
             // Set Environment Variables for IxdeRen Persistent Directory
@@ -347,7 +353,9 @@ namespace _IxdeRen_Service
         /// <summary>
         /// Also called from OnTimedEvent before OnStart for in-place restarts. It asks the
         /// application to quit by creating the stop file, then waits for the file to be deleted.
+        /// Synchronized with OnTimedEvent and NoTrackExited, so a stop waits for a running tick.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         protected override void OnStop()
         {
             serviceStatus.dwCurrentState = ServiceState.SERVICE_STOP_PENDING;
@@ -436,15 +444,20 @@ namespace _IxdeRen_Service
             // Kept false until OnStart sets it true after a successful launch.
             bNoTrackReschedule = false;
 
-            serviceStatus.dwCurrentState = ServiceState.SERVICE_STOPPED;
-            SetServiceStatus(ServiceHandle, ref serviceStatus);
+            if (bNoTrackRestartInPlace == false)
+            {
+                serviceStatus.dwCurrentState = ServiceState.SERVICE_STOPPED;
+                SetServiceStatus(ServiceHandle, ref serviceStatus);
+            }
         }
         /// <summary>
         /// Runs every TimerDelayTime ms. It may call OnStop/OnStart, which replace WNT_Timer
         /// through RestartTimer and reset NoTrackElapsedTime to 0.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         protected void OnTimedEvent(object source, System.Timers.ElapsedEventArgs EventArguments)
         {
+            bNoTrackRestartInPlace = true;
             //**********************************
             // Clear the EventLog Entry ...
             //**********************************
@@ -498,8 +511,10 @@ namespace _IxdeRen_Service
                     WNT_EventLog.WriteEntry("OnTimedEvent - Error Returned from GetIxdeRenPersistentDirectory:[" + ErrorMessageText + "].");
                     WNT_EventLog.WriteEntry("OnTimedEvent - Because of UserName ERROR - Will Stop and Restart this Service.");
                     iLogEntryCount += 2;
-                    bFatalStartError = true;
+                    // Set after OnStop, whose stop-file handshake must still end the running
+                    // application.
                     OnStop();
+                    bFatalStartError = true;
                     NoTrackElapsedTime = 0;
                     // The next lookup writes its trace to the event log, to diagnose the new user
                     // or error.
@@ -605,14 +620,20 @@ namespace _IxdeRen_Service
                 WNT_EventLog.WriteEntry("OnTimedEvent - IxdeRen Could NOT Restart the IxdeRen Application.  Error:[" + e.Message.ToString() + "].");
                 iLogEntryCount++;
             }
+            bNoTrackRestartInPlace = false;
         }
 
         /// <summary>
-        /// Raised by Process.Exited on a thread-pool thread, so it can run at the same time as
-        /// OnTimedEvent.
+        /// Raised by Process.Exited on a thread-pool thread. It waits for a running OnTimedEvent,
+        /// which may have relaunched the application already.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         protected void NoTrackExited(System.Object sender, EventArgs e)
         {
+            if (WNT_Process.HasExited == false)
+            {
+                return;
+            }
             bNoTrackExited = WNT_Process.HasExited;
 
             if (bAdminReightsRequired == true)
