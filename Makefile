@@ -21,10 +21,10 @@ standins:
 test: all
 	PATH=$(CURDIR)/$(STANDINS):$$PATH MONO_IOMAP=all MONO_EVENTLOG_TYPE=local:$(CURDIR)/out/eventlog xvfb-run -a mono $(XUNIT_CONSOLE) tests/bin/Debug/net48/WEBNoTrack.Tests.dll -parallel none -noshadow
 
-# The service computes its folders from its own lower-cased path: ROOT must be lower-case and
-# hold "service" nowhere else. With WINDOWS_STANDIN_DIR set, the service is also registered in the
-# Service Control Manager stand-in as PelteVo, and the scheduled task IxdeRen (002) is registered
-# with the argument built from WEBNoTrack_UserName and WEBNoTrack_Directory.
+# The service computes its folders from its own lower-cased path: ROOT must be lower-case.
+# With WINDOWS_STANDIN_DIR set, the service is also registered in the Service Control Manager
+# stand-in as PelteVo, and the scheduled task IxdeRen (002) is registered with the argument built
+# from WEBNoTrack_UserName and WEBNoTrack_Directory.
 install:
 	test -n "$(SERVICE)" -a -n "$(ROOT)"
 	mkdir -p $(ROOT)/service $(ROOT)/bin

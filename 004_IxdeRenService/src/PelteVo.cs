@@ -5,9 +5,11 @@ using System.Runtime.InteropServices;
 using System.Security.Principal;
 using System.IO;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.ServiceProcess;
 using System.Threading;
 using System.Timers;
+using System.Text.RegularExpressions;
 using System.Security.Cryptography;
 //
 using _WEBNoTrackNETSupport;
@@ -92,6 +94,12 @@ namespace _IxdeRen_Service
         /// application during shutdown. It is set again once OnStart has launched the application.
         /// </summary>
         private bool NoTrackReschedule = true;
+
+        /// <summary>
+        /// Set while OnTimedEvent runs, so that its in-place restarts (OnStop, then OnStart) do not
+        /// report STOPPED to the Service Control Manager.
+        /// </summary>
+        private bool NoTrackRestartInPlace = false;
 
         private StreamWriter fLoggingFile = null;
 
@@ -205,10 +213,10 @@ namespace _IxdeRen_Service
             // Lower-cased so that the "service" replacements below match whatever case the install
             // path has.
             NoTrackWorkingDirectoryService = NoTrackWorkingDirectoryService.ToLower();
-            // Example: c:\app\service gives root c:\app and binary c:\app\bin. Every occurrence in
-            // the path is replaced, not only the last folder.
-            NoTrackWorkingDirectoryRoot    = NoTrackWorkingDirectoryService.Replace("\\service", "");
-            NoTrackWorkingDirectoryBinary  = NoTrackWorkingDirectoryService.Replace("service", "bin");
+            // Example: c:\app\service gives root c:\app and binary c:\app\bin. Only the last folder
+            // is replaced, so "service" elsewhere in the path stays.
+            NoTrackWorkingDirectoryRoot    = Regex.Replace(NoTrackWorkingDirectoryService, @"\\service$", "");
+            NoTrackWorkingDirectoryBinary  = Regex.Replace(NoTrackWorkingDirectoryService, "service$", "bin");
             ////
             // Set (default) application File Path and Name with WORKING Path
             NoTrackApplicationFileNameDefault = NoTrackWorkingDirectoryBinary + @"\" + "IxdeRen.exe";
@@ -328,7 +336,9 @@ namespace _IxdeRen_Service
         }
 
         ////
-        // Stop the service.
+        // Stop the service. Synchronized with OnTimedEvent and NoTrackExited, so a stop waits for a
+        // running tick.
+        [MethodImpl(MethodImplOptions.Synchronized)]
         protected override void OnStop()
         {
             ////
@@ -424,15 +434,20 @@ namespace _IxdeRen_Service
             NoTrackReschedule = false;
 
             ////
-            // Update the service state to STOPPED.
-            serviceStatus.dwCurrentState = ServiceState.SERVICE_STOPPED;
-            SetServiceStatus(this.ServiceHandle, ref serviceStatus);
+            // Update the service state to STOPPED, unless OnTimedEvent restarts in place.
+            if (!NoTrackRestartInPlace)
+            {
+                serviceStatus.dwCurrentState = ServiceState.SERVICE_STOPPED;
+                SetServiceStatus(this.ServiceHandle, ref serviceStatus);
+            }
         }
 
         ////
         // This is the actual method that is executed when the elapsed time is reached.
+        [MethodImpl(MethodImplOptions.Synchronized)]
         protected void OnTimedEvent(object source, ElapsedEventArgs EventArguments)
         {
+            NoTrackRestartInPlace = true;
             ////
             // Clear Event Log after 2,000 Event Log counts, could be 2 or 3 Events per OnTimedEvent() loop
             if (iLogEntryCount > 2000)
@@ -490,11 +505,11 @@ namespace _IxdeRen_Service
                     WNT_EventLog.WriteEntry("OnTimedEvent - Because of UserName ERROR - Will Stop and Restart this Service.");
                     iLogEntryCount = iLogEntryCount + 2;
 
-                    // Makes the OnStop below skip the stop-file handshake. OnStart clears the flag
-                    // again.
+                    // Set after OnStop, whose stop-file handshake must still end the running
+                    // application. OnStart clears the flag again.
+                    OnStop();
                     bFatalStartError = true;
 
-                    OnStop();
                     OnStart(null);
                 }
                 else if (this.NoTrackUserName != TempNoTrackUserName)
@@ -555,14 +570,21 @@ namespace _IxdeRen_Service
                 WNT_EventLog.WriteEntry("OnTimedEvent - IxdeRen Could NOT Restart the IxdeRen Application.  Error:[" + e1.Message.ToString() + "].");
                 ++iLogEntryCount;
             }
+            NoTrackRestartInPlace = false;
         }
 
         ////
         // Handles the Exit Event from the IxdeRen.exe Application.
+        [MethodImpl(MethodImplOptions.Synchronized)]
         protected void NoTrackExited(object sender, EventArgs e)
         {
-            // Raised on a thread-pool thread, separately from the timer ticks. ExitTime and
-            // ExitCode are available because the process has exited.
+            // Raised on a thread-pool thread. It waits for a running timer tick, which may have
+            // relaunched the application already; otherwise ExitTime and ExitCode are available
+            // because the process has exited.
+            if (!WNT_Process.HasExited)
+            {
+                return;
+            }
             WNT_EventLog.WriteEntry("NoTrackExited - IxdeRen Application has Exited.  Exit time:[" + WNT_Process.ExitTime.ToLongDateString() + "].  Exit Code:[" + WNT_Process.ExitCode + "].  Elapsed Time:[" + NoTrackElapsedTime + "].");
             ++iLogEntryCount;
 
