@@ -97,7 +97,7 @@ namespace WEBNoTrack.Tests
         }
 
         [Theory, InlineData("002"), InlineData("004")]
-        public void LookupFailure_LaunchesNothing_NextTickStopsAndStartsAgain(string version)
+        public void LookupFailure_LaunchesNothing_NextTickStopsAndStartsAgain_OneFailingOnATickStopsTheApplication(string version)
         {
             using (var box = new Sandbox())
             {
@@ -116,6 +116,17 @@ namespace WEBNoTrack.Tests
 
                 Assert.True(service.Logged("Because of onStart() Error - Will Stop and Restart this Service."));
                 Assert.True(IxdeRen.WaitForCount(1));
+
+                box.Set("WEBNoTrack_UserName", null);
+                service.Tick();
+                Assert.True(service.Logged("Because of UserName ERROR - Will Stop and Restart this Service."));
+                Assert.True(IxdeRen.WaitForCount(0));
+
+                box.Set("WEBNoTrack_UserName", "alice");
+                service.Tick();
+                Assert.True(IxdeRen.WaitForCount(1));
+                Thread.Sleep(500);
+                Assert.Single(IxdeRen.Running());
                 service.Stop();
             }
         }
