@@ -70,7 +70,7 @@ namespace WEBNoTrack.Tests
             using (var box = new Sandbox())
             using (var form = new PelteVoController())
             {
-                Assert.Equal("The WEBNoTrack Service is Not installed.  Please re-run the installation program.", StatusLine(form));
+                Assert.Equal("The WEBNoTrack Service is Not installed.  Please re-run the installation program.\r\nError:[Service PelteVo was not found on computer '.'.].", StatusLine(form));
                 Assert.False(Control<Button>(form, "WNT_OK_btn").Enabled);
                 Assert.True(Control<Button>(form, "WNT_Cancel_btn").Enabled);
                 foreach (string item in new[] { "WNT_Start_msi", "WNT_Stop_msi", "WNT_Restart_msi", "WNT_Disable_msi" })
@@ -84,7 +84,7 @@ namespace WEBNoTrack.Tests
         }
 
         [Fact]
-        public void ApplyStart_SetsAutomatic_StartsAndWaitsForRunning_ThenActionStopStops()
+        public void ApplyStart_SetsAutomatic_StartsAndWaitsForRunning_ThenActionStopStops_EachWaitEndsAfterAMinute()
         {
             using (var box = new Sandbox())
             using (var form = Installed(box))
@@ -104,6 +104,20 @@ namespace WEBNoTrack.Tests
                 Assert.Equal(ServiceControllerStatus.Stopped, Status());
                 Assert.Equal("WEBNoTrack Service Status: Stopped.", StatusLine(form));
                 Assert.True(IxdeRen.WaitForCount(0));
+
+                // A service that does not stop: the stop request stays pending while it is paused.
+                Apply(form, "WNT_Start_rbtn");
+                string service = File.ReadAllText(StandInFile("service.lock")).Trim();
+                Sandbox.Run("kill", "-STOP " + service);
+                Private.Click(form, "WNT_Stop_msi_Click");
+                Assert.Equal("WEBNoTrack Service Status: Running.", StatusLine(form));
+                Sandbox.Run("kill", "-CONT " + service);
+                Assert.True(Wait.Until(() => Status() == ServiceControllerStatus.Stopped, 30000));
+
+                // A service that fails while it starts (its advapi32 is missing) and stays Stopped.
+                File.Delete(Path.Combine(box.Root, "v002/service/libadvapi32.so"));
+                Apply(form, "WNT_Start_rbtn");
+                Assert.Equal("WEBNoTrack Service Status: Stopped.", StatusLine(form));
             }
         }
 

@@ -129,8 +129,9 @@ namespace _PelteVoController
             catch (Exception ex)
             {
                 string CausedException = ex.ToString();
-                // Any exception in the setup above is reported as a missing service.
-                DisplayStatusMessage("The WEBNoTrack Service is Not installed.  Please re-run the installation program.");
+                // Any exception in the setup above is reported as a missing service, together with
+                // the exception message that tells the real cause.
+                DisplayStatusMessage("The WEBNoTrack Service is Not installed.  Please re-run the installation program.\r\nError:[" + ex.Message.ToString() + "].");
                 
                 // Only Exit, About and the Cancel button are left usable, and the timer is stopped
                 // so no status ticks follow.
@@ -483,13 +484,20 @@ namespace _PelteVoController
 
         private void WNT_User_Guide_msi_Click(object sender, EventArgs e)
         {
-            WNT_View_User_Guide = new Process();
-            // With a document as the file name, Process.Start opens it through the shell's
-            // associated viewer.
-            WNT_View_User_Guide.StartInfo.FileName = NoTrackUserGuide;
-            WNT_View_User_Guide.StartInfo.WorkingDirectory = NoTrackUserGuideDirectory;
-            WNT_View_User_Guide.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
-            WNT_View_User_Guide.Start();
+            try
+            {
+                WNT_View_User_Guide = new Process();
+                // With a document as the file name, Process.Start opens it through the shell's
+                // associated viewer.
+                WNT_View_User_Guide.StartInfo.FileName = NoTrackUserGuide;
+                WNT_View_User_Guide.StartInfo.WorkingDirectory = NoTrackUserGuideDirectory;
+                WNT_View_User_Guide.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
+                WNT_View_User_Guide.Start();
+            }
+            catch (Exception oException)
+            {
+                DisplayStatusMessage("Error:[" + oException.Message.ToString() + "].");
+            }
         }
 
         private void WNT_About_msi_Click(object sender, EventArgs e)
@@ -657,12 +665,14 @@ namespace _PelteVoController
             DisplayStatusMessage("WEBNoTrack Service has been Started.");
 
             WNT_Service_ctlr.Refresh();
-            // Blocks the UI thread, polling every 1500 ms, and leaves the loop only once the
-            // service reports Running.
-            while (WNT_Service_ctlr.Status != ServiceControllerStatus.Running)
+            // Blocks the UI thread, polling every 1500 ms, and leaves the loop once the service
+            // reports Running or after 40 polls (60 s); the status shown next tells which.
+            int iWaitCount = 0;
+            while (WNT_Service_ctlr.Status != ServiceControllerStatus.Running && iWaitCount < 40)
             {
                 System.Threading.Thread.Sleep(1500);
                 WNT_Service_ctlr.Refresh();
+                iWaitCount++;
             }
 
             DisplayPelteVoStatus();
@@ -680,10 +690,12 @@ namespace _PelteVoController
 
             WNT_Service_ctlr.Refresh();
             // Same as the start loop, but it waits for Stopped.
-            while (WNT_Service_ctlr.Status != ServiceControllerStatus.Stopped)
+            int iWaitCount = 0;
+            while (WNT_Service_ctlr.Status != ServiceControllerStatus.Stopped && iWaitCount < 40)
             {
                 System.Threading.Thread.Sleep(1500);
                 WNT_Service_ctlr.Refresh();
+                iWaitCount++;
             }
 
             DisplayPelteVoStatus();
@@ -722,7 +734,12 @@ namespace _PelteVoController
                    if (ServiceStartup != "Disabled")
                    {
                        paramList[0] = "Disabled";
-                       sampleService.InvokeMethod("ChangeStartMode", paramList);
+                       // WMI reports a refusal, such as missing rights, as a nonzero return code.
+                       object ReturnCode = sampleService.InvokeMethod("ChangeStartMode", paramList);
+                       if (Convert.ToUInt32(ReturnCode) != 0)
+                       {
+                           throw new InvalidOperationException("The WEBNoTrack Service could NOT be Disabled - ChangeStartMode Return Code:[" + ReturnCode.ToString() + "]");
+                       }
                    }
                }
         }
