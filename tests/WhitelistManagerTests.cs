@@ -124,7 +124,7 @@ namespace WEBNoTrack.Tests
         }
 
         [Fact]
-        public void FreeFormDomain_Apply_StoresLowerCaseSortedReportsAndRebuilds_WildcardSavesNothing()
+        public void FreeFormDomain_Apply_StoresLowerCaseSortedReportsAndRebuilds_WildcardSavesNothingAndOkStaysOpen()
         {
             using (var box = new Sandbox())
             {
@@ -146,6 +146,13 @@ namespace WEBNoTrack.Tests
 
                     Assert.Equal("Domain Name [ads*.com] contains a Wildcard Character (*) which is not supported.", StatusLine(form));
                     Assert.Equal(new[] { "alpha.com\t2", "zeta.com\t4" }, File.ReadAllLines(Whitelist(data)));
+
+                    int closings = 0, closingsOnOk = -1;
+                    string shownOnOk = null;
+                    form.FormClosing += delegate { closings++; };
+                    RunUntil(form, () => { Private.Click(form, "WNT_20_btn_OK_Click"); closingsOnOk = closings; shownOnOk = StatusLine(form); form.Close(); });
+                    Assert.Equal(0, closingsOnOk);
+                    Assert.Equal("Domain Name [ads*.com] contains a Wildcard Character (*) which is not supported.", shownOnOk);
                 }
             }
         }
@@ -171,6 +178,10 @@ namespace WEBNoTrack.Tests
                     Assert.Equal(new[] { "b.com Blacklisted_Web_Domain Graylisted_Web_Domain", "a.com Whitelisted_Web_Domain Delete_Table_Entry" }, LastReport(data));
                     Assert.Equal(new[] { "a.com" }, Shown(form, 5));
                     Assert.False(form.IsDisposed);
+
+                    Directory.Delete(Reports(data), true);
+                    Private.Click(form, "WNT_20_btn_Apply_Click");
+                    Assert.StartsWith("Fatal WRITE WhiteList File Processing Error:", StatusLine(form));
                 }
             }
         }

@@ -115,6 +115,11 @@ namespace _WEBNoTrackWhiteListManager
                                                                                           ref ErrorMessageText, bNoTrackLogging,
                                                                                           ref fLoggingFile, ref WNT_EventLog, ref iLogEntryCount);
 
+            oWNT_About = new _WEBNoTrack_About.WEBNoTrack_About_frm();
+            // Added to the form's own Controls and kept hidden until Help > About shows it.
+            Controls.Add(oWNT_About);
+            oWNT_About.Visible = false;
+
             // On failure the paths below are never set, and only Cancel stays enabled.
             if (ReturnStatus == false)
             {
@@ -182,11 +187,6 @@ namespace _WEBNoTrackWhiteListManager
             // The free-form entry offers no Remove choice, and UpdateWhiteListFile has no branch
             // for one.
             WNT_60_RdioBtn_tab_1_Remove_FreeForm.Visible = false;
-
-            oWNT_About = new _WEBNoTrack_About.WEBNoTrack_About_frm();
-            // Added to the form's own Controls and kept hidden until Help > About shows it.
-            Controls.Add(oWNT_About);
-            oWNT_About.Visible = false;
 
             // A failed read keeps only Cancel enabled. The tabs are still built from whatever rows
             // were read before the failure; building them clears the status line, so the read
@@ -327,7 +327,11 @@ namespace _WEBNoTrackWhiteListManager
         ///////////////////////////////////////////////////////////////////////
         private void WNT_20_btn_OK_Click(object sender, System.EventArgs e)
         {
-            UpdateWhiteListFile();
+            // A save that stops or fails keeps the window open, with its message and the changes.
+            if (UpdateWhiteListFile() == false)
+            {
+                return;
+            }
             System.Windows.Forms.Application.Exit();
         } // END WNT_01_frm_Whitelist_Manager_OKClick()
 
@@ -387,14 +391,21 @@ namespace _WEBNoTrackWhiteListManager
         ///////////////////////////////////////////////////////////////////////
         private void WNT_95_msi_HelpUserGuide_Click(object sender, EventArgs e)
         {
-            WNT_View_User_Guide = new System.Diagnostics.Process();
+            try
+            {
+                WNT_View_User_Guide = new System.Diagnostics.Process();
 
-            // Starting the PDF path directly opens it with the program registered for .pdf, since
-            // UseShellExecute defaults to true in .NET Framework.
-            WNT_View_User_Guide.StartInfo.FileName = NoTrackUserGuide;
-            WNT_View_User_Guide.StartInfo.WorkingDirectory = NoTrackUserGuideDirectory;
-            WNT_View_User_Guide.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
-            WNT_View_User_Guide.Start();
+                // Starting the PDF path directly opens it with the program registered for .pdf,
+                // since UseShellExecute defaults to true in .NET Framework.
+                WNT_View_User_Guide.StartInfo.FileName = NoTrackUserGuide;
+                WNT_View_User_Guide.StartInfo.WorkingDirectory = NoTrackUserGuideDirectory;
+                WNT_View_User_Guide.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
+                WNT_View_User_Guide.Start();
+            }
+            catch (Exception ex)
+            {
+                DisplayStatusMessage("Error:[" + ex.Message.ToString() + "].");
+            }
         } // End WNT_01_frm_Whitelist_Manager_Help_UserGuide()
 
 
@@ -486,7 +497,7 @@ namespace _WEBNoTrackWhiteListManager
         //////////////////////////////////////////////////////////////////////////////////
         // METHOD UpdateWhiteListFileFromFormControls
         //////////////////////////////////////////////////////////////////////////////////
-        private void UpdateWhiteListFile()
+        private bool UpdateWhiteListFile()
         {
             // Free-form text is added only when it is non-empty and differs from the placeholder
             // FreeFormDomainNameText.
@@ -499,13 +510,13 @@ namespace _WEBNoTrackWhiteListManager
                     if (WNT_40_txtbx_tab_1_WEBDomainName_FreeForm.Text.Contains("*"))
                     {
                         DisplayStatusMessage("Domain Name [" + WNT_40_txtbx_tab_1_WEBDomainName_FreeForm.Text + "] contains a Wildcard Character (*) which is not supported.");
-                        return;
+                        return false;
                     }
 
                     if (WNT_40_txtbx_tab_1_WEBDomainName_FreeForm.Text.Contains("?"))
                     {
                         DisplayStatusMessage("Domain Name [" + WNT_40_txtbx_tab_1_WEBDomainName_FreeForm.Text + "] contains a Wildcard Character (?) which is not supported.");
-                        return;
+                        return false;
                     }
 
                     if (cWhiteListTable < WNT_Constants._MAXDomainWhiteList)
@@ -539,7 +550,7 @@ namespace _WEBNoTrackWhiteListManager
                         // With the table full, nothing is saved, including tab changes.
                         DisplayStatusMessage("Whitelist Table Overflow - Count:[" + cWhiteListTable.ToString() +
                                              "].  Maximum Allowed:[" + WNT_Constants._MAXDomainWhiteList.ToString() + "].");
-                        return;
+                        return false;
                     }
                 }
             }
@@ -562,8 +573,10 @@ namespace _WEBNoTrackWhiteListManager
             }
 
             // WriteWhiteListFile reports its own errors on the status line. The controls are
-            // cleared and rebuilt either way.
-            WriteWhiteListFile();
+            // cleared and rebuilt either way, and the rebuild clears that line, so a write error
+            // is shown again afterwards.
+            bool bWriteStatus = WriteWhiteListFile();
+            string WriteStatusMessage = WNT_40_txtbx_Status_Message.Text;
 
             //
             // clear controls - by recursion
@@ -576,6 +589,11 @@ namespace _WEBNoTrackWhiteListManager
 
             // Rebuilt from the sorted table so every control's row index matches the new order.
             BuildWhiteListTabs();
+            if (bWriteStatus == false)
+            {
+                DisplayStatusMessage(WriteStatusMessage);
+            }
+            return bWriteStatus;
 
         } // END UpdateWhiteListFile()
 
@@ -586,11 +604,12 @@ namespace _WEBNoTrackWhiteListManager
             string Domain = null;
             Int16 WhiteListType;
             Int16 C1;
+            StreamReader NoTrackWhiteListFileStreamReader = null;
 
             try
             {
                 // Open the Domain Whitelist File
-                StreamReader NoTrackWhiteListFileStreamReader = new StreamReader(NoTrackWhiteListFile);
+                NoTrackWhiteListFileStreamReader = new StreamReader(NoTrackWhiteListFile);
 
                 while ((WhiteListLine = NoTrackWhiteListFileStreamReader.ReadLine()) != null)
                 {
@@ -604,8 +623,8 @@ namespace _WEBNoTrackWhiteListManager
                         Domain = WhiteListLine.Substring(0, C1);
                         // Only the one character after the tab is read. A non-digit throws
                         // FormatException, and a tab at the end of the line throws
-                        // ArgumentOutOfRangeException. Either ends the read in the catch, keeping
-                        // the rows already loaded.
+                        // ArgumentOutOfRangeException. Either ends the read in the catch, which
+                        // closes the file and keeps the rows already loaded.
                         WhiteListType = Convert.ToInt16(WhiteListLine.Substring((C1 + 1), 1));
 
                         // Values outside 0 to 6 become 1. A single digit cannot be negative; a "-"
@@ -647,6 +666,10 @@ namespace _WEBNoTrackWhiteListManager
             }
             catch (Exception ex)
             {
+                if (NoTrackWhiteListFileStreamReader != null)
+                {
+                    NoTrackWhiteListFileStreamReader.Close();
+                }
                 DisplayStatusMessage("Fatal READ WhiteList File Processing Error:[" + ex.Message.ToString() + "].");
                 return false;
             }
