@@ -58,10 +58,11 @@ namespace _WEBNoTrack_Active_Cookies_Report{
 			NoTrackPersistentDirectory = NoTrackBaseDirectory + $@"\Persistent";
 			NoTrackActiveCookieReportDirectory = NoTrackPersistentDirectory + $@"\Active Cookie Reports";
 			NoTrackActiveCookieReportFile = NoTrackActiveCookieReportDirectory + $@"\Active Cookie Report.txt";
+			StreamReader ActiveCookieReportFile = null;
 			try {
-				StreamReader ActiveCookieReportFile = new StreamReader(NoTrackActiveCookieReportFile);
-				// The control stays hidden while rows are added and is shown again only when
-				// reading succeeds. After an exception it stays hidden.
+				ActiveCookieReportFile = new StreamReader(NoTrackActiveCookieReportFile);
+				// The control stays hidden while rows are added and is shown again when reading
+				// ends, after an exception too, so that its status line shows the error.
 				this.Visible = false;
 				// The first line of the file is the report date and time, not a cookie row. An
 				// empty file leaves the date box blank and adds no rows.
@@ -85,10 +86,13 @@ namespace _WEBNoTrack_Active_Cookies_Report{
 				this.Visible = true;
 				this.Refresh();
 			} catch (Exception e) {
+				ActiveCookieReportFile?.Close();
+				this.Visible = true;
 				DisplayStatusMessage($@"Fatal READ Active Cookie Reports File Processing Error:[{e.Message.ToString( )}]."); }
 		}
 		/// <summary>
-		/// ReadOnly is cleared before the text and colours are set and restored afterwards.
+		/// ReadOnly is cleared before the text and colours are set and restored afterwards. The box
+		/// lies under the grid's lower edge, so it is brought in front of the grid.
 		/// </summary>
 		public void DisplayStatusMessage(string Message) {
 			WNT_40_txtbx_Status_Message.ReadOnly = false;
@@ -97,6 +101,7 @@ namespace _WEBNoTrack_Active_Cookies_Report{
 			WNT_40_txtbx_Status_Message.BackColor = SystemColors.Control;
 			WNT_40_txtbx_Status_Message.TextAlign = HorizontalAlignment.Center;
 			WNT_40_txtbx_Status_Message.ReadOnly = true;
+			WNT_40_txtbx_Status_Message.BringToFront();
 			WNT_40_txtbx_Status_Message.Refresh(); }
 		private void DisableALLButtonsbutDone() {
 			WNT_20_btn_Done.Enabled = true; }
