@@ -114,8 +114,8 @@ namespace WEBNoTrack.Tests
                 Sandbox.Run("kill", "-CONT " + service);
                 Assert.True(Wait.Until(() => Status() == ServiceControllerStatus.Stopped, 30000));
 
-                // A service that fails while it starts (its advapi32 is missing) and stays Stopped.
-                File.Delete(Path.Combine(box.Root, "v002/service/libadvapi32.so"));
+                // A service whose folder is gone: the start request is taken, but it never runs.
+                Directory.Delete(Path.Combine(box.Root, "v002/service"), true);
                 Apply(form, "WNT_Start_rbtn");
                 Assert.Equal("WEBNoTrack Service Status: Stopped.", StatusLine(form));
             }
