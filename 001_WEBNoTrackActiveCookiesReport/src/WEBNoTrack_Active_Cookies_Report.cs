@@ -88,7 +88,7 @@ namespace _WEBNoTrack_Active_Cookies_Report{
 			} catch (Exception e) {
 				ActiveCookieReportFile?.Close();
 				this.Visible = true;
-				DisplayStatusMessage($@"Fatal READ Active Cookie Reports File Processing Error:[{e.Message.ToString( )}]."); }
+				DisplayStatusMessage($@"Fatal READ Active Cookie Reports File Processing Error:[{e.Message}]."); }
 		}
 		/// <summary>
 		/// ReadOnly is cleared before the text and colours are set and restored afterwards. The box

@@ -250,7 +250,7 @@ namespace _IxdeRen_Service
                 }
                 catch (IOException e) 
                 {
-                    WNT_EventLog.WriteEntry("OnStart - IxdeRen Could NOT Delete the STOP Signal File.  Error:[" + e.Message.ToString() + "].");
+                    WNT_EventLog.WriteEntry("OnStart - IxdeRen Could NOT Delete the STOP Signal File.  Error:[" + e.Message + "].");
                     iLogEntryCount++;
                 }
                 //***************************************************
@@ -270,7 +270,7 @@ namespace _IxdeRen_Service
                 }
                 catch (IOException e)
                 {
-                    WNT_EventLog.WriteEntry("OnStart - IxdeRen Could NOT Delete the EXITED Signal File.  Error:[" + e.Message.ToString() + "].");
+                    WNT_EventLog.WriteEntry("OnStart - IxdeRen Could NOT Delete the EXITED Signal File.  Error:[" + e.Message + "].");
                     iLogEntryCount++;
                 }
                 //**********************************
@@ -329,7 +329,7 @@ namespace _IxdeRen_Service
                 }
                 catch (Exception e)
                 {
-                    WNT_EventLog.WriteEntry("OnStart - IxdeRen Could NOT Start the IxdeRen Application.  Error:[" + e.Message.ToString() + "].");
+                    WNT_EventLog.WriteEntry("OnStart - IxdeRen Could NOT Start the IxdeRen Application.  Error:[" + e.Message + "].");
                     iLogEntryCount++;
                 }
             } //**** bFatalError ****
@@ -385,7 +385,7 @@ namespace _IxdeRen_Service
                 }
                 catch (System.Exception e)
                 {
-                    WNT_EventLog.WriteEntry("OnStop - IxdeRen Could NOT Create the IxdeRen Application Exit Signal File.  Error:[" + e.Message.ToString() + "].");
+                    WNT_EventLog.WriteEntry("OnStop - IxdeRen Could NOT Create the IxdeRen Application Exit Signal File.  Error:[" + e.Message + "].");
                     iLogEntryCount++;
                 }
                 
@@ -566,7 +566,7 @@ namespace _IxdeRen_Service
                     }
                     catch (IOException e)
                     {
-                        WNT_EventLog.WriteEntry("OnTimedEvent - IxdeRen Could NOT Delete the EXITED Signal File.  Error:[" + e.Message.ToString() + "].");
+                        WNT_EventLog.WriteEntry("OnTimedEvent - IxdeRen Could NOT Delete the EXITED Signal File.  Error:[" + e.Message + "].");
                         iLogEntryCount++;
                     }
                 }
@@ -617,7 +617,7 @@ namespace _IxdeRen_Service
             }
             catch (Exception e)
             {
-                WNT_EventLog.WriteEntry("OnTimedEvent - IxdeRen Could NOT Restart the IxdeRen Application.  Error:[" + e.Message.ToString() + "].");
+                WNT_EventLog.WriteEntry("OnTimedEvent - IxdeRen Could NOT Restart the IxdeRen Application.  Error:[" + e.Message + "].");
                 iLogEntryCount++;
             }
             bNoTrackRestartInPlace = false;
@@ -680,7 +680,7 @@ namespace _IxdeRen_Service
             }
             catch (Exception ex)
             {
-                WNT_EventLog.WriteEntry("NoTrackExited - IxdeRen Could NOT Re-start the IxdeRen Application.  Error:[" + ex.Message.ToString() + "].");
+                WNT_EventLog.WriteEntry("NoTrackExited - IxdeRen Could NOT Re-start the IxdeRen Application.  Error:[" + ex.Message + "].");
                 iLogEntryCount++;
             }
             WNT_EventLog.WriteEntry("NoTrackExited - Event Handler is Complete.");
@@ -714,7 +714,7 @@ namespace _IxdeRen_Service
             }
             catch (Exception e)
             {
-                WNT_EventLog.WriteEntry("RestartTimer() - Could NOT Restart the Elapsed Timer.  Error:[" + e.Message.ToString() + "].");
+                WNT_EventLog.WriteEntry("RestartTimer() - Could NOT Restart the Elapsed Timer.  Error:[" + e.Message + "].");
                 iLogEntryCount++;
             }
             WNT_EventLog.WriteEntry("RestartTimer() - Reset Timer is Complete.");

@@ -273,7 +273,7 @@ namespace _IxdeRen_Service
                 }
                 catch (IOException e1)
                 {
-                    WNT_EventLog.WriteEntry("OnStart - IxdeRen Could NOT Delete the STOP Signal File.  Error:[" + e1.Message.ToString() + "].");
+                    WNT_EventLog.WriteEntry("OnStart - IxdeRen Could NOT Delete the STOP Signal File.  Error:[" + e1.Message + "].");
                     ++iLogEntryCount;
                 }
 
@@ -316,7 +316,7 @@ namespace _IxdeRen_Service
                 }
                 catch (Exception e1)
                 {
-                    WNT_EventLog.WriteEntry("OnStart - IxdeRen Could NOT Start the IxdeRen Application.  Error:[" + e1.Message.ToString() + "].");
+                    WNT_EventLog.WriteEntry("OnStart - IxdeRen Could NOT Start the IxdeRen Application.  Error:[" + e1.Message + "].");
                     ++iLogEntryCount;
                 }
             }
@@ -383,7 +383,7 @@ namespace _IxdeRen_Service
                 }
                 catch (Exception e1)
                 {
-                    WNT_EventLog.WriteEntry("OnStop - IxdeRen Could NOT Create the IxdeRen Application Exit Signal File.  Error:[" + e1.Message.ToString() + "].");
+                    WNT_EventLog.WriteEntry("OnStop - IxdeRen Could NOT Create the IxdeRen Application Exit Signal File.  Error:[" + e1.Message + "].");
                     ++iLogEntryCount;
                 }
 
@@ -567,7 +567,7 @@ namespace _IxdeRen_Service
             {
                 // Also reached when WNT_Process was never started, because HasExited then throws
                 // InvalidOperationException.
-                WNT_EventLog.WriteEntry("OnTimedEvent - IxdeRen Could NOT Restart the IxdeRen Application.  Error:[" + e1.Message.ToString() + "].");
+                WNT_EventLog.WriteEntry("OnTimedEvent - IxdeRen Could NOT Restart the IxdeRen Application.  Error:[" + e1.Message + "].");
                 ++iLogEntryCount;
             }
             NoTrackRestartInPlace = false;
@@ -611,7 +611,7 @@ namespace _IxdeRen_Service
             }
             catch (Exception e1)
             {
-                WNT_EventLog.WriteEntry("NoTrackExited - IxdeRen Could NOT Re-start the IxdeRen Application.  Error:[" + e1.Message.ToString() + "].");
+                WNT_EventLog.WriteEntry("NoTrackExited - IxdeRen Could NOT Re-start the IxdeRen Application.  Error:[" + e1.Message + "].");
                 ++iLogEntryCount;
             }
 
@@ -660,7 +660,7 @@ namespace _IxdeRen_Service
             }
             catch (Exception e1)
             {
-                WNT_EventLog.WriteEntry("RestartTimer() - Could NOT Restart the Elapsed Timer.  Error:[" + e1.Message.ToString() + "].");
+                WNT_EventLog.WriteEntry("RestartTimer() - Could NOT Restart the Elapsed Timer.  Error:[" + e1.Message + "].");
                 ++iLogEntryCount;
             }
 

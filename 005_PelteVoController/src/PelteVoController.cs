@@ -131,7 +131,7 @@ namespace _PelteVoController
                 string CausedException = ex.ToString();
                 // Any exception in the setup above is reported as a missing service, together with
                 // the exception message that tells the real cause.
-                DisplayStatusMessage("The WEBNoTrack Service is Not installed.  Please re-run the installation program.\r\nError:[" + ex.Message.ToString() + "].");
+                DisplayStatusMessage("The WEBNoTrack Service is Not installed.  Please re-run the installation program.\r\nError:[" + ex.Message + "].");
                 
                 // Only Exit, About and the Cancel button are left usable, and the timer is stopped
                 // so no status ticks follow.
@@ -413,7 +413,7 @@ namespace _PelteVoController
             {
                 // The Action_ methods catch their own errors, so this catch only reports failures
                 // from the Refresh above.
-                DisplayStatusMessage("Error:[" + oException.Message.ToString() + "].");
+                DisplayStatusMessage("Error:[" + oException.Message + "].");
             }
         }
 
@@ -496,7 +496,7 @@ namespace _PelteVoController
             }
             catch (Exception oException)
             {
-                DisplayStatusMessage("Error:[" + oException.Message.ToString() + "].");
+                DisplayStatusMessage("Error:[" + oException.Message + "].");
             }
         }
 
@@ -531,7 +531,7 @@ namespace _PelteVoController
             {
                 // Any failure to read the status is reported as a missing service, together with
                 // the exception message.
-                DisplayStatusMessage("WEBNoTrack Service NOT Installed - Please Rerun Installation.\r\nError:[" + oException.Message.ToString() + "].");
+                DisplayStatusMessage("WEBNoTrack Service NOT Installed - Please Rerun Installation.\r\nError:[" + oException.Message + "].");
             }
         }
         /// <summary>
@@ -559,7 +559,7 @@ namespace _PelteVoController
             }
             catch (Exception oException)
             {
-                DisplayStatusMessage("Error:[" + oException.Message.ToString() + "].");
+                DisplayStatusMessage("Error:[" + oException.Message + "].");
             }
         }
 
@@ -587,7 +587,7 @@ namespace _PelteVoController
             }
             catch (Exception oException)
             {
-                DisplayStatusMessage("Error:[" + oException.Message.ToString() + "].");
+                DisplayStatusMessage("Error:[" + oException.Message + "].");
             }
         }
         private void Action_Restart_PelteVo()
@@ -619,7 +619,7 @@ namespace _PelteVoController
             }
             catch (Exception oException)
             {
-                DisplayStatusMessage("Error:[" + oException.Message.ToString() + "].");
+                DisplayStatusMessage("Error:[" + oException.Message + "].");
             }
         }
 
@@ -649,7 +649,7 @@ namespace _PelteVoController
             }
             catch (Exception oException)
             {
-                DisplayStatusMessage("Error:[" + oException.Message.ToString() + "].");
+                DisplayStatusMessage("Error:[" + oException.Message + "].");
             }
         }
 

@@ -404,7 +404,7 @@ namespace _WEBNoTrackWhiteListManager
             }
             catch (Exception ex)
             {
-                DisplayStatusMessage("Error:[" + ex.Message.ToString() + "].");
+                DisplayStatusMessage("Error:[" + ex.Message + "].");
             }
         } // End WNT_01_frm_Whitelist_Manager_Help_UserGuide()
 
@@ -670,7 +670,7 @@ namespace _WEBNoTrackWhiteListManager
                 {
                     NoTrackWhiteListFileStreamReader.Close();
                 }
-                DisplayStatusMessage("Fatal READ WhiteList File Processing Error:[" + ex.Message.ToString() + "].");
+                DisplayStatusMessage("Fatal READ WhiteList File Processing Error:[" + ex.Message + "].");
                 return false;
             }
 
@@ -774,7 +774,7 @@ namespace _WEBNoTrackWhiteListManager
             }
             catch (Exception ex)
             {
-                DisplayStatusMessage("Fatal WRITE WhiteList File Processing Error:[" + ex.Message.ToString() + "].");
+                DisplayStatusMessage("Fatal WRITE WhiteList File Processing Error:[" + ex.Message + "].");
                 return false;
             }
 
@@ -1798,7 +1798,7 @@ namespace _WEBNoTrackWhiteListManager
             catch (Exception ex)
             {
                 ex.ToString();
-                DisplayStatusMessage("Error:[" + ex.Message.ToString() + "].");
+                DisplayStatusMessage("Error:[" + ex.Message + "].");
             }
 
         } // End Start_PelteVo()
@@ -1840,7 +1840,7 @@ namespace _WEBNoTrackWhiteListManager
             catch (Exception ex)
             {
                 ex.ToString();
-                DisplayStatusMessage("Error:[" + ex.Message.ToString() + "].");
+                DisplayStatusMessage("Error:[" + ex.Message + "].");
             }
 
             DisplayStatusMessage(" ");
