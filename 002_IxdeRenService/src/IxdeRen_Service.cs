@@ -205,7 +205,6 @@ namespace _IxdeRen_Service
             //*****************************************************************
             // Set Environment Variables for IxdeRen Persistent Directory
             //*****************************************************************
-            System.Environment.GetEnvironmentVariables();
             // Only the first lookup after a trace request passes the real event log. Later calls
             // pass WNT_EventLogNULL, which is never assigned here.
             bool retCode = false;

@@ -223,7 +223,6 @@ namespace _IxdeRen_Service
 
             ////
             // Get Parameters from Environment rather than Registry
-            System.Collections.IDictionary idict = Environment.GetEnvironmentVariables();
             bool bReturnValue = false;
             // The first lookup logs to WNT_EventLog. The flag is then cleared, so later lookups
             // get WNT_EventLogNULL.

@@ -70,7 +70,7 @@ namespace _PelteVoController
 
             // Created once and hosted inside this form, hidden until Help > About shows it.
             oWNT_About = new WEBNoTrack_About_frm();
-            this.Controls.Add((Control)oWNT_About);
+            this.Controls.Add(oWNT_About);
             oWNT_About.Visible = false;
        
                         
@@ -108,7 +108,7 @@ namespace _PelteVoController
                 // Reading Status throws when no service of that name exists, which sends control
                 // to the catch below.
                 WNT_Service_ctlr.Refresh();
-                ServiceControllerStatus test = WNT_Service_ctlr.Status;
+                _ = WNT_Service_ctlr.Status;
 
 				Startup_PelteVo oWNT_Startup = new Startup_PelteVo();
 				// Read once at construction; the final check in SetApplyActionButton relies on
@@ -128,7 +128,6 @@ namespace _PelteVoController
             }
             catch (Exception ex)
             {
-                string CausedException = ex.ToString();
                 // Any exception in the setup above is reported as a missing service, together with
                 // the exception message that tells the real cause.
                 DisplayStatusMessage("The WEBNoTrack Service is Not installed.  Please re-run the installation program.\r\nError:[" + ex.Message + "].");

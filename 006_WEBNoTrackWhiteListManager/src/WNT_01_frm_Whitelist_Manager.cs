@@ -137,7 +137,7 @@ namespace _WEBNoTrackWhiteListManager
             NoTrackWhiteListFile = NoTrackPersistentDirectory + "\\bvchpaywurkrtaqa.bin";
             NoTrackWhiteListFile = NoTrackPersistentDirectory + "\\bvchpaywurkrtaqa.txt";
 
-            NoTrackInstructionsFile = NoTrackPersistentDirectory + "\\zmcfrkuxzadxmpbl.bin"; ;
+            NoTrackInstructionsFile = NoTrackPersistentDirectory + "\\zmcfrkuxzadxmpbl.bin";
 
             NoTrackUserGuideDirectory = Application.StartupPath;
             // Derives the guide folder from the program folder, e.g. "...\WEBNoTrack\WhiteList"
@@ -797,7 +797,7 @@ namespace _WEBNoTrackWhiteListManager
             //
             //////////////////////////////////////////////////
 
-            iLineLocation = WNT_Constants._FreeFormYCoordinate + WNT_Constants._RadioButtonPanelHeight + + WNT_Constants._LineSpacing;
+            iLineLocation = WNT_Constants._FreeFormYCoordinate + WNT_Constants._RadioButtonPanelHeight + WNT_Constants._LineSpacing;
 
             WNT_11_tab_pg1_NewItems.AutoScroll = true; // Enable Vertical Scroll Bar
             // Added controls are placed relative to the current scroll position, so the page is
@@ -1797,7 +1797,6 @@ namespace _WEBNoTrackWhiteListManager
             }
             catch (Exception ex)
             {
-                ex.ToString();
                 DisplayStatusMessage("Error:[" + ex.Message + "].");
             }
 
@@ -1839,7 +1838,6 @@ namespace _WEBNoTrackWhiteListManager
             }
             catch (Exception ex)
             {
-                ex.ToString();
                 DisplayStatusMessage("Error:[" + ex.Message + "].");
             }
 

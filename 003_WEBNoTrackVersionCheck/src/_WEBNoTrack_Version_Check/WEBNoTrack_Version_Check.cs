@@ -53,9 +53,8 @@ namespace _WEBNoTrack_Version_Check
 						WNT_License_DDNS_Server_Active = false;
 					}
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
-					ex.ToString();
 					WNT_License_DDNS_Server_Active = false;
 				}
 				//
@@ -82,9 +81,8 @@ namespace _WEBNoTrack_Version_Check
 							WNT_Version_DDNS_Server_Active = false;
 						}
 					}
-					catch (Exception ex)
+					catch (Exception)
 					{
-						ex.ToString();
 						WNT_Version_DDNS_Server_Active = false;
 					}
 					//
