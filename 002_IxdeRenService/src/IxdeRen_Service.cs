@@ -68,7 +68,7 @@ namespace _IxdeRen_Service
         private System.PlatformID oWindowsPlatform;
         private System.Version oWindowsVersion;
         private System.OperatingSystem oOperatingSystem;
-        private bool bAdminReightsRequired;
+        private bool bAdminRightsRequired;
         private System.ComponentModel.IContainer components = null;
         private System.Diagnostics.Process WNT_Process;
         private System.Diagnostics.EventLog WNT_EventLog;
@@ -163,7 +163,7 @@ namespace _IxdeRen_Service
             // s).
             if (((oWindowsVersion.Major >= 6) && (oWindowsVersion.Build >= 0)) && (is64BitProcess == true))
             {
-                bAdminReightsRequired = true;
+                bAdminRightsRequired = true;
                 iCycleIxdeRen = 21600; // 7200=2Hr.   21600=6Hr.
                 WNT_EventLog.WriteEntry("Admin Rights Required.  IxdeRen Cycle time is now: " + iCycleIxdeRen.ToString());
             }
@@ -290,7 +290,7 @@ namespace _IxdeRen_Service
                 //*******************************************
                 try
                 {
-                    if (bAdminReightsRequired == false)
+                    if (bAdminRightsRequired == false)
                     {
                         // The Exited handler is attached only on this direct-launch path. Each
                         // call to OnStart adds another subscription to the same Process object.
@@ -312,7 +312,7 @@ namespace _IxdeRen_Service
                         WNT_EventLog.WriteEntry("OnStart - WEB-No-Track Application has Started.");
                         iLogEntryCount++;
                     }
-                    else  // bAdminReightsRequired
+                    else  // bAdminRightsRequired
                     {
                         // This path starts the scheduled task named IxdeRen, so WNT_Process
                         // tracks SchTasks.exe, not the application itself.
@@ -635,7 +635,7 @@ namespace _IxdeRen_Service
             }
             bNoTrackExited = WNT_Process.HasExited;
 
-            if (bAdminReightsRequired == true)
+            if (bAdminRightsRequired == true)
             {
                 WNT_EventLog.WriteEntry("NoTrackExited - IxdeRen JOB has Completed.  Exit time:[" + WNT_Process.ExitTime.ToLongDateString() + "].  Exit Code:[" + WNT_Process.ExitCode.ToString() + "].  Elapsed Time:[" + NoTrackElapsedTime.ToString() + "].");
                 iLogEntryCount++;

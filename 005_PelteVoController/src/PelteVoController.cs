@@ -711,8 +711,8 @@ namespace _PelteVoController
                // be changed together.
                ServicePath = "Win32_Service.Name='" + "PelteVo" + "'";
 
-               ManagementObject sampleService = new ManagementObject(new ManagementPath(ServicePath));
-               ServiceStartup = sampleService["StartMode"].ToString();
+               ManagementObject oService = new ManagementObject(new ManagementPath(ServicePath));
+               ServiceStartup = oService["StartMode"].ToString();
 
                object[] paramList = new object[1];
 
@@ -724,7 +724,7 @@ namespace _PelteVoController
                    if (ServiceStartup != "Auto")
                    {
                        paramList[0] = "Automatic";
-                       sampleService.InvokeMethod("ChangeStartMode", paramList);
+                       oService.InvokeMethod("ChangeStartMode", paramList);
                    }
                }
                
@@ -734,7 +734,7 @@ namespace _PelteVoController
                    {
                        paramList[0] = "Disabled";
                        // WMI reports a refusal, such as missing rights, as a nonzero return code.
-                       object ReturnCode = sampleService.InvokeMethod("ChangeStartMode", paramList);
+                       object ReturnCode = oService.InvokeMethod("ChangeStartMode", paramList);
                        if (Convert.ToUInt32(ReturnCode) != 0)
                        {
                            throw new InvalidOperationException("The WEBNoTrack Service could NOT be Disabled - ChangeStartMode Return Code:[" + ReturnCode.ToString() + "]");

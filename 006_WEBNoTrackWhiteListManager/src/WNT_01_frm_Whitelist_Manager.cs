@@ -107,11 +107,11 @@ namespace _WEBNoTrackWhiteListManager
             //
 
             // Object Oriented - He's so Object Oriented
-            _WEBNoTrackNETSupport.WEBNoTrack_Persistent_Directory GetNoTrackPersistentDirectory = new _WEBNoTrackNETSupport.WEBNoTrack_Persistent_Directory();
+            _WEBNoTrackNETSupport.WEBNoTrack_Persistent_Directory oPersistentDirectory = new _WEBNoTrackNETSupport.WEBNoTrack_Persistent_Directory();
 
             // Fills NoTrackBaseDirectory and the user name through ref. Every data path below is
             // built from that base directory.
-            ReturnStatus = GetNoTrackPersistentDirectory.GetWEBNoTrackPersistentDirectory(ref NoTrackUserName, ref NoTrackBaseDirectory,
+            ReturnStatus = oPersistentDirectory.GetWEBNoTrackPersistentDirectory(ref NoTrackUserName, ref NoTrackBaseDirectory,
                                                                                           ref ErrorMessageText, bNoTrackLogging,
                                                                                           ref fLoggingFile, ref WNT_EventLog, ref iLogEntryCount);
 
@@ -603,7 +603,7 @@ namespace _WEBNoTrackWhiteListManager
             string WhiteListLine = null;
             string Domain = null;
             Int16 WhiteListType;
-            Int16 C1;
+            Int16 TabPosition;
             StreamReader NoTrackWhiteListFileStreamReader = null;
 
             try
@@ -616,16 +616,16 @@ namespace _WEBNoTrackWhiteListManager
                     // Line format is "<domain>\t<digit>". For example, "example.com\t3" gives
                     // domain "example.com" and type 3. A line with no tab (IndexOf -1) or a domain
                     // under two characters is skipped silently.
-                    C1 = (Int16)WhiteListLine.IndexOf('\t');
+                    TabPosition = (Int16)WhiteListLine.IndexOf('\t');
 
-                    if (C1 >= 2)
+                    if (TabPosition >= 2)
                     {
-                        Domain = WhiteListLine.Substring(0, C1);
+                        Domain = WhiteListLine.Substring(0, TabPosition);
                         // Only the one character after the tab is read. A non-digit throws
                         // FormatException, and a tab at the end of the line throws
                         // ArgumentOutOfRangeException. Either ends the read in the catch, which
                         // closes the file and keeps the rows already loaded.
-                        WhiteListType = Convert.ToInt16(WhiteListLine.Substring((C1 + 1), 1));
+                        WhiteListType = Convert.ToInt16(WhiteListLine.Substring((TabPosition + 1), 1));
 
                         // Values outside 0 to 6 become 1. A single digit cannot be negative; a "-"
                         // already throws in Convert above.
@@ -710,8 +710,8 @@ namespace _WEBNoTrackWhiteListManager
 
                 NoTrackWhiteListFileStreamWriter.Close();
 
-                DomainWhiteListEntryTypeD S1 = new DomainWhiteListEntryTypeD();
-                DomainWhiteListEntryTypeD S2 = new DomainWhiteListEntryTypeD();
+                DomainWhiteListEntryTypeD ToStatus = new DomainWhiteListEntryTypeD();
+                DomainWhiteListEntryTypeD FromStatus = new DomainWhiteListEntryTypeD();
 
                 // write Report
                 CurrentDateTime = System.DateTime.Now;
@@ -740,14 +740,13 @@ namespace _WEBNoTrackWhiteListManager
                     // Lists only rows whose type changed since the last read or save.
                     if (WhiteListTable[iWhiteListTable].eWhiteListType != WhiteListTable[iWhiteListTable].eWhiteListTypePrevious)
                     {
-                        // S1 is the new type (To column) and S2 the old one (From column). The
-                        // cast to DomainWhiteListEntryTypeD prints that enum's member name for the
-                        // same numeric value, so both enums must keep matching values.
-                        S1 = (DomainWhiteListEntryTypeD)WhiteListTable[iWhiteListTable].eWhiteListType;
-                        S2 = (DomainWhiteListEntryTypeD)WhiteListTable[iWhiteListTable].eWhiteListTypePrevious;
+                        // The cast to DomainWhiteListEntryTypeD prints that enum's member name for
+                        // the same numeric value, so both enums must keep matching values.
+                        ToStatus = (DomainWhiteListEntryTypeD)WhiteListTable[iWhiteListTable].eWhiteListType;
+                        FromStatus = (DomainWhiteListEntryTypeD)WhiteListTable[iWhiteListTable].eWhiteListTypePrevious;
 
                         NoTrackWhiteListReportStreamWriter.WriteLine("  {0,-40} {1,30} {2,30}",
-                                                                        WhiteListTable[iWhiteListTable].WhiteListDomain, S2, S1);
+                                                                        WhiteListTable[iWhiteListTable].WhiteListDomain, FromStatus, ToStatus);
                     }
                     iWhiteListTable++;
                 }  // End While
@@ -1595,15 +1594,15 @@ namespace _WEBNoTrackWhiteListManager
             {
                 if (CT.GetType() == typeof(WNT_RadioButton))
                 {
-                    WNT_RadioButton WNT_CheckWHiteListEntryDomainName = (WNT_RadioButton)CT;
+                    WNT_RadioButton WNT_EntryRadioButton = (WNT_RadioButton)CT;
 
-                    if (WNT_CheckWHiteListEntryDomainName.iWhiteListTable >= 0)
+                    if (WNT_EntryRadioButton.iWhiteListTable >= 0)
                     {
-                        if (WNT_CheckWHiteListEntryDomainName.iWhiteListTable < cWhiteListTable)
+                        if (WNT_EntryRadioButton.iWhiteListTable < cWhiteListTable)
                         {
-                            if (WNT_CheckWHiteListEntryDomainName.Checked == true)
+                            if (WNT_EntryRadioButton.Checked == true)
                             {
-                                WhiteListTable[WNT_CheckWHiteListEntryDomainName.iWhiteListTable].eWhiteListType = WNT_CheckWHiteListEntryDomainName.eRadioButtonType;
+                                WhiteListTable[WNT_EntryRadioButton.iWhiteListTable].eWhiteListType = WNT_EntryRadioButton.eRadioButtonType;
                             }
                         }
                     }
@@ -1618,7 +1617,7 @@ namespace _WEBNoTrackWhiteListManager
 
         private bool SortWhiteListTable()
         {
-            bool FoundSortIssue = false;
+            bool bSortComplete = false;
             bool bSwapNeeded = false;
 
             if (cWhiteListTable < 1)
@@ -1646,10 +1645,10 @@ namespace _WEBNoTrackWhiteListManager
 
                 if (bSwapNeeded == false)
                 {
-                    FoundSortIssue = true;
+                    bSortComplete = true;
                 }
 
-            } while (FoundSortIssue == false);
+            } while (bSortComplete == false);
 
             return true;
         } // End SortWhiteListTable() 
@@ -1872,14 +1871,14 @@ namespace _WEBNoTrackWhiteListManager
         {
             this.WNT_10_tabctl = new System.Windows.Forms.TabControl();
             this.WNT_11_tab_pg1_NewItems = new System.Windows.Forms.TabPage();
-            this.label1 = new System.Windows.Forms.Label();
+            this.WNT_30_lbl_GreyListDomain = new System.Windows.Forms.Label();
             this.WNT_70_Panel_tab_1_FreeForm = new System.Windows.Forms.Panel();
             this.WNT_60_RdioBtn_tab_1_Remove_FreeForm = new _WEBNoTrackWhiteListManager.WNT_RadioButton();
             this.WNT_60_RdioBtn_tab_1_BlackList_FreeForm = new _WEBNoTrackWhiteListManager.WNT_RadioButton();
             this.WNT_60_RdioBtn_tab_1_GreyList_FreeForm = new _WEBNoTrackWhiteListManager.WNT_RadioButton();
             this.WNT_60_RdioBtn_tab_1_WhiteList_FreeForm = new _WEBNoTrackWhiteListManager.WNT_RadioButton();
             this.WNT_70_Panel_tab_1_001 = new System.Windows.Forms.Panel();
-            this.radioButton1 = new System.Windows.Forms.RadioButton();
+            this.WNT_60_RdioBtn_tab_1_GreyList_001 = new System.Windows.Forms.RadioButton();
             this.WNT_60_RdioBtn_tab_1_Remove_001 = new System.Windows.Forms.RadioButton();
             this.WNT_60_RdioBtn_tab_1_WhiteList_001 = new System.Windows.Forms.RadioButton();
             this.WNT_60_RdioBtn_tab_1_BlackList_001 = new System.Windows.Forms.RadioButton();
@@ -1956,7 +1955,7 @@ namespace _WEBNoTrackWhiteListManager
             // 
             // WNT_11_tab_pg1_NewItems
             // 
-            this.WNT_11_tab_pg1_NewItems.Controls.Add(this.label1);
+            this.WNT_11_tab_pg1_NewItems.Controls.Add(this.WNT_30_lbl_GreyListDomain);
             this.WNT_11_tab_pg1_NewItems.Controls.Add(this.WNT_70_Panel_tab_1_FreeForm);
             this.WNT_11_tab_pg1_NewItems.Controls.Add(this.WNT_70_Panel_tab_1_001);
             this.WNT_11_tab_pg1_NewItems.Controls.Add(this.WNT_30_lbl_RemoveDomain);
@@ -1972,17 +1971,17 @@ namespace _WEBNoTrackWhiteListManager
             this.WNT_11_tab_pg1_NewItems.Text = "New Web Domain Names";
             this.WNT_11_tab_pg1_NewItems.UseVisualStyleBackColor = true;
             // 
-            // label1
+            // WNT_30_lbl_GreyListDomain
             // 
-            this.label1.AccessibleRole = System.Windows.Forms.AccessibleRole.None;
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(577, 40);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(134, 17);
-            this.label1.TabIndex = 2;
-            this.label1.Text = "Greylist this Domain";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.WNT_30_lbl_GreyListDomain.AccessibleRole = System.Windows.Forms.AccessibleRole.None;
+            this.WNT_30_lbl_GreyListDomain.AutoSize = true;
+            this.WNT_30_lbl_GreyListDomain.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.WNT_30_lbl_GreyListDomain.Location = new System.Drawing.Point(577, 40);
+            this.WNT_30_lbl_GreyListDomain.Name = "WNT_30_lbl_GreyListDomain";
+            this.WNT_30_lbl_GreyListDomain.Size = new System.Drawing.Size(134, 17);
+            this.WNT_30_lbl_GreyListDomain.TabIndex = 2;
+            this.WNT_30_lbl_GreyListDomain.Text = "Greylist this Domain";
+            this.WNT_30_lbl_GreyListDomain.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // WNT_70_Panel_tab_1_FreeForm
             // 
@@ -2037,7 +2036,7 @@ namespace _WEBNoTrackWhiteListManager
             // 
             // WNT_70_Panel_tab_1_001
             // 
-            this.WNT_70_Panel_tab_1_001.Controls.Add(this.radioButton1);
+            this.WNT_70_Panel_tab_1_001.Controls.Add(this.WNT_60_RdioBtn_tab_1_GreyList_001);
             this.WNT_70_Panel_tab_1_001.Controls.Add(this.WNT_60_RdioBtn_tab_1_Remove_001);
             this.WNT_70_Panel_tab_1_001.Controls.Add(this.WNT_60_RdioBtn_tab_1_WhiteList_001);
             this.WNT_70_Panel_tab_1_001.Controls.Add(this.WNT_60_RdioBtn_tab_1_BlackList_001);
@@ -2046,14 +2045,14 @@ namespace _WEBNoTrackWhiteListManager
             this.WNT_70_Panel_tab_1_001.Size = new System.Drawing.Size(583, 21);
             this.WNT_70_Panel_tab_1_001.TabIndex = 0;
             // 
-            // radioButton1
+            // WNT_60_RdioBtn_tab_1_GreyList_001
             // 
-            this.radioButton1.AutoSize = true;
-            this.radioButton1.Location = new System.Drawing.Point(212, 4);
-            this.radioButton1.Name = "radioButton1";
-            this.radioButton1.Size = new System.Drawing.Size(14, 13);
-            this.radioButton1.TabIndex = 1;
-            this.radioButton1.UseVisualStyleBackColor = true;
+            this.WNT_60_RdioBtn_tab_1_GreyList_001.AutoSize = true;
+            this.WNT_60_RdioBtn_tab_1_GreyList_001.Location = new System.Drawing.Point(212, 4);
+            this.WNT_60_RdioBtn_tab_1_GreyList_001.Name = "WNT_60_RdioBtn_tab_1_GreyList_001";
+            this.WNT_60_RdioBtn_tab_1_GreyList_001.Size = new System.Drawing.Size(14, 13);
+            this.WNT_60_RdioBtn_tab_1_GreyList_001.TabIndex = 1;
+            this.WNT_60_RdioBtn_tab_1_GreyList_001.UseVisualStyleBackColor = true;
             // 
             // WNT_60_RdioBtn_tab_1_Remove_001
             // 
@@ -2649,9 +2648,9 @@ namespace _WEBNoTrackWhiteListManager
         private System.Windows.Forms.ToolStripMenuItem WNT_95_msi_GoToWEBNoTrack;
 
         private System.Windows.Forms.TabPage WNT_13_tab_pg3_Greylist;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label WNT_30_lbl_GreyListDomain;
         private WNT_RadioButton WNT_60_RdioBtn_tab_1_Remove_FreeForm;
-        private System.Windows.Forms.RadioButton radioButton1;
+        private System.Windows.Forms.RadioButton WNT_60_RdioBtn_tab_1_GreyList_001;
 
         #region ADD NEW TAB LABELS - MUST UPDATE CODE
         private System.Windows.Forms.Label WNT_31_lbl_GreyListDomain;
