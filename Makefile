@@ -1,7 +1,8 @@
 # Builds every part and the native stand-ins, runs the tests, lays out a service install.
 #   make              build everything
 #   make test         build, then run the tests under Mono inside Xvfb
-#   make install SERVICE=002 ROOT=/tmp/ixderen   lay out a service install (see README)
+#   make install SERVICE=v1.2.5.3g ROOT=/tmp/ixderen   lay out the install of the service version
+#                     in IxdeRenService/v1.2.5.3g (see README)
 
 STANDINS := out/standins
 NUGET_PACKAGES ?= $(shell dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
@@ -23,12 +24,12 @@ test: all
 
 # The service computes its folders from its own lower-cased path: ROOT must be lower-case.
 # With WINDOWS_STANDIN_DIR set, the service is also registered in the Service Control Manager
-# stand-in as PelteVo, and the scheduled task IxdeRen (002) is registered with the argument built
-# from WEBNoTrack_UserName and WEBNoTrack_Directory.
+# stand-in as PelteVo, and the scheduled task IxdeRen (which v1.2.5.3g starts) is registered with
+# the argument built from WEBNoTrack_UserName and WEBNoTrack_Directory.
 install:
 	test -n "$(SERVICE)" -a -n "$(ROOT)"
 	mkdir -p $(ROOT)/service $(ROOT)/bin
-	cp $(SERVICE)_IxdeRenService/bin/Debug/net48/*.exe $(SERVICE)_IxdeRenService/bin/Debug/net48/*.dll $(STANDINS)/libadvapi32.so $(ROOT)/service/
+	cp IxdeRenService/$(SERVICE)/bin/Debug/net48/*.exe IxdeRenService/$(SERVICE)/bin/Debug/net48/*.dll $(STANDINS)/libadvapi32.so $(ROOT)/service/
 	cp $(STANDINS)/IxdeRen.exe $(ROOT)/bin/
 	if [ -n "$$WINDOWS_STANDIN_DIR" ]; then \
 	  mkdir -p $$WINDOWS_STANDIN_DIR/services/PelteVo $$WINDOWS_STANDIN_DIR/tasks && \

@@ -9,10 +9,11 @@ using Xunit;
 namespace WEBNoTrack.Tests
 {
     /// <summary>
-    /// One installed service (002 or 004), driven through its own OnStart, OnTimedEvent and OnStop.
-    /// Each version is laid out once per run by make install, under a fixed lower-case root without
-    /// "service" in it, and loaded from there: the service computes its folders from where it was
-    /// loaded. Each has its own stand-in folder, where 002's task IxdeRen points at its application.
+    /// One installed service version (v1.2.5.3g or v1.0.5.3), driven through its own OnStart,
+    /// OnTimedEvent and OnStop. Each version is laid out once per run by make install, under a fixed
+    /// lower-case root without "service" in it, and loaded from there: the service computes its
+    /// folders from where it was loaded. Each has its own stand-in folder, where v1.2.5.3g's task
+    /// IxdeRen points at its application.
     /// </summary>
     class InstalledService
     {
@@ -27,12 +28,12 @@ namespace WEBNoTrack.Tests
             box.Set("WINDOWS_STANDIN_DIR", Root + "/standin" + version);
             if (!loaded.ContainsKey(version))
             {
-                if (Directory.Exists(Root + "/v" + version)) Directory.Delete(Root + "/v" + version, true);
-                Sandbox.Run("make", "-s -C " + Repo.Root + " install SERVICE=" + version + " ROOT=" + Root + "/v" + version);
-                loaded[version] = Assembly.LoadFrom(Root + "/v" + version + "/service/IxdeRenService_" + version + ".exe");
+                if (Directory.Exists(Root + "/" + version)) Directory.Delete(Root + "/" + version, true);
+                Sandbox.Run("make", "-s -C " + Repo.Root + " install SERVICE=" + version + " ROOT=" + Root + "/" + version);
+                loaded[version] = Assembly.LoadFrom(Root + "/" + version + "/service/IxdeRenService_" + version + ".exe");
             }
             Service = loaded[version].CreateInstance("_IxdeRen_Service.PelteVo");
-            Bin = Root + "/v" + version + "/bin";
+            Bin = Root + "/" + version + "/bin";
         }
 
         /// <summary>Installed, started with user alice, and its application seen running.</summary>
@@ -61,7 +62,7 @@ namespace WEBNoTrack.Tests
 
     public class IxdeRenServiceTests
     {
-        [Theory, InlineData("002"), InlineData("004")]
+        [Theory, InlineData("v1.2.5.3g"), InlineData("v1.0.5.3")]
         public void Start_ClearsStaleStopFile_LaunchesApplication_StopAsksItToExit(string version)
         {
             using (var box = new Sandbox())
@@ -77,7 +78,7 @@ namespace WEBNoTrack.Tests
                 Assert.Single(IxdeRen.Running());
                 Assert.True(service.Logged("NoTrackProcessARG ...............:[\"#alice#" + data + "#\"]"));
                 Process launched = Private.Get<Process>(service.Service, "WNT_Process");
-                if (version == "002")
+                if (version == "v1.2.5.3g")
                 {
                     Assert.Equal("SchTasks.exe", launched.StartInfo.FileName);
                 }
@@ -92,11 +93,11 @@ namespace WEBNoTrack.Tests
 
                 Assert.True(IxdeRen.WaitForCount(0));
                 Assert.False(File.Exists(service.Bin + "/kcwsfz.bin"));
-                if (version == "002") Assert.False(File.Exists(service.Bin + "/kcwsfe.bin"));
+                if (version == "v1.2.5.3g") Assert.False(File.Exists(service.Bin + "/kcwsfe.bin"));
             }
         }
 
-        [Theory, InlineData("002"), InlineData("004")]
+        [Theory, InlineData("v1.2.5.3g"), InlineData("v1.0.5.3")]
         public void LookupFailure_LaunchesNothing_NextTickStopsAndStartsAgain_OneFailingOnATickStopsTheApplication(string version)
         {
             using (var box = new Sandbox())
@@ -131,7 +132,7 @@ namespace WEBNoTrack.Tests
             }
         }
 
-        [Theory, InlineData("002"), InlineData("004")]
+        [Theory, InlineData("v1.2.5.3g"), InlineData("v1.0.5.3")]
         public void Tick_RestartsApplicationGoneOnlyAfterMoreThan60CountedSeconds(string version)
         {
             using (var box = new Sandbox())
@@ -151,7 +152,7 @@ namespace WEBNoTrack.Tests
             }
         }
 
-        [Theory, InlineData("002"), InlineData("004")]
+        [Theory, InlineData("v1.2.5.3g"), InlineData("v1.0.5.3")]
         public void Tick_UserChangeAndCycleTimeRestart_AndLogClearedPast2000Entries(string version)
         {
             using (var box = new Sandbox())
@@ -166,7 +167,7 @@ namespace WEBNoTrack.Tests
                 Assert.Equal("bob", Private.Get<string>(service.Service, "NoTrackUserName"));
                 int second = IxdeRen.Running()[0].Id;
 
-                int cycle = version == "002" ? Private.Get<int>(service.Service, "iCycleIxdeRen") : 7200;
+                int cycle = version == "v1.2.5.3g" ? Private.Get<int>(service.Service, "iCycleIxdeRen") : 7200;
                 Private.Set(service.Service, "NoTrackElapsedTime", cycle);
                 service.Tick();
                 Assert.True(service.Logged("hours - Will Stop and Restart this Service."));
@@ -183,11 +184,11 @@ namespace WEBNoTrack.Tests
         }
 
         [Fact]
-        public void Tick_002SeesExitedFile_DeletesIt_AndRelaunches()
+        public void Tick_V1253gSeesExitedFile_DeletesIt_AndRelaunches()
         {
             using (var box = new Sandbox())
             {
-                var service = InstalledService.Started(box, "002");
+                var service = InstalledService.Started(box, "v1.2.5.3g");
                 // The application leaves on its own: it takes the stop file, writes kcwsfe.bin, exits.
                 File.WriteAllText(service.Bin + "/kcwsfz.bin", "");
                 Assert.True(IxdeRen.WaitForCount(0));
@@ -203,7 +204,7 @@ namespace WEBNoTrack.Tests
             }
         }
 
-        [Theory, InlineData("002"), InlineData("004")]
+        [Theory, InlineData("v1.2.5.3g"), InlineData("v1.0.5.3")]
         public void Stop_GivesUpAfter36Waits_AndDeletesTheStopFileItself(string version)
         {
             using (var box = new Sandbox())

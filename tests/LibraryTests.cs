@@ -9,7 +9,7 @@ using Xunit;
 
 namespace WEBNoTrack.Tests
 {
-    /// <summary>The Active Cookies Report control (001), hosted in a form as its example does.</summary>
+    /// <summary>The Active Cookies Report control, hosted in a form as its example does.</summary>
     public class ActiveCookiesReportTests
     {
         static string StatusLine(WEBNoTrack_Active_Cookies_Report report) { return Private.Get<TextBox>(report, "WNT_40_txtbx_Status_Message").Text; }
@@ -61,7 +61,7 @@ namespace WEBNoTrack.Tests
     }
 
     /// <summary>
-    /// The version check (003). Its two host names resolve through /etc/hosts; each test sets the
+    /// The version check. Its two host names resolve through /etc/hosts; each test sets the
     /// entries it needs and puts the file back afterwards.
     /// </summary>
     public class VersionCheckTests

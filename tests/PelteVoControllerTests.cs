@@ -8,7 +8,7 @@ using Xunit;
 namespace WEBNoTrack.Tests
 {
     /// <summary>
-    /// The service manager (005) on service 002 installed and registered as PelteVo in the Service
+    /// The service manager on service v1.2.5.3g installed and registered as PelteVo in the Service
     /// Control Manager stand-in; the service runs under mono-service as a separate process.
     /// </summary>
     public class PelteVoControllerTests
@@ -31,7 +31,7 @@ namespace WEBNoTrack.Tests
         static PelteVoController Installed(Sandbox box)
         {
             box.DataFolder();
-            box.InstallService("002");
+            box.InstallService("v1.2.5.3g");
             return new PelteVoController();
         }
 
@@ -115,7 +115,7 @@ namespace WEBNoTrack.Tests
                 Assert.True(Wait.Until(() => Status() == ServiceControllerStatus.Stopped, 30000));
 
                 // A service whose folder is gone: the start request is taken, but it never runs.
-                Directory.Delete(Path.Combine(box.Root, "v002/service"), true);
+                Directory.Delete(Path.Combine(box.Root, "v1.2.5.3g/service"), true);
                 Apply(form, "WNT_Start_rbtn");
                 Assert.Equal("WEBNoTrack Service Status: Stopped.", StatusLine(form));
             }

@@ -97,12 +97,13 @@ namespace WEBNoTrack.Tests
         }
 
         /// <summary>
-        /// Lays out an install of service 002 or 004 with the README's make target, which also
-        /// registers it as PelteVo (and task IxdeRen) in the Service Control Manager stand-in.
+        /// Lays out an install of a service version (v1.2.5.3g or v1.0.5.3) with the README's make
+        /// target, which also registers it as PelteVo (and task IxdeRen) in the Service Control
+        /// Manager stand-in.
         /// </summary>
         public string InstallService(string version)
         {
-            string root = Path.Combine(Root, "v" + version);
+            string root = Path.Combine(Root, version);
             Run("make", "-s -C " + Repo.Root + " install SERVICE=" + version + " ROOT=" + root);
             return root;
         }

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace WEBNoTrack.Tests
 {
-    /// <summary>The whitelist manager (006) on a data folder named by the WEBNoTrack_* variables.</summary>
+    /// <summary>The whitelist manager on a data folder named by the WEBNoTrack_* variables.</summary>
     public class WhitelistManagerTests
     {
         static readonly string[] Tabs = { "WNT_11_tab_pg1_NewItems", "WNT_12_tab_pg2_Whitelist", "WNT_13_tab_pg3_Greylist", "WNT_14_tab_pg4_Blacklist", "WNT_15_tab_pg5_Remove" };
@@ -63,7 +63,7 @@ namespace WEBNoTrack.Tests
 
         static ServiceControllerStatus RunningService(Sandbox box)
         {
-            box.InstallService("004");
+            box.InstallService("v1.0.5.3");
             var controller = new ServiceController { ServiceName = "PelteVo" };
             controller.Start();
             Assert.True(Wait.Until(() => { controller.Refresh(); return controller.Status == ServiceControllerStatus.Running; }, 20000));
